@@ -1,0 +1,62 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Lansavan.Cheat.Listener {
+	/// <summary>
+	/// Carries the VerifyStatus from a Java onVerify callback to .NET event handlers.
+	/// </summary>
+	public class VerifyEventArgs : global::System.EventArgs {
+
+		public VerifyEventArgs (global::Com.Lansavan.Cheat.Consts.VerifyStatus p0)
+		{
+			this.p0 = p0;
+		}
+
+		private global::Com.Lansavan.Cheat.Consts.VerifyStatus p0;
+		public global::Com.Lansavan.Cheat.Consts.VerifyStatus P0 {
+			get { return p0; }
+		}
+	}
+
+	/// <summary>
+	/// A Java peer that forwards onVerify to a .NET event. It holds the sender that is reported to
+	/// handlers.
+	/// </summary>
+	[global::Android.Runtime.RegisterAttribute ("mono/com/lansavan/cheat/listener/OnVerifyListenerImplementor")]
+	internal sealed class IOnVerifyListenerImplementor : global::Java.Lang.Object, global::Com.Lansavan.Cheat.Listener.IOnVerifyListener {
+
+		object sender;
+
+		public IOnVerifyListenerImplementor (object sender) : base (
+			global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/lansavan/cheat/listener/OnVerifyListenerImplementor", "()V"),
+			JniHandleOwnership.TransferLocalRef)
+		{
+			// Completes the Java construction that StartCreateInstance began, and must come before
+			// the instance is used.
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+			this.sender = sender;
+		}
+
+#pragma warning disable 0649
+		public EventHandler<VerifyEventArgs> Handler;
+#pragma warning restore 0649
+
+		public void OnVerify (global::Com.Lansavan.Cheat.Consts.VerifyStatus p0)
+		{
+			// The handler is copied into a local first, so a concurrent unsubscribe between the
+			// null check and the call cannot cause a null invoke.
+			var __h = Handler;
+			if (__h != null)
+				__h (sender, new VerifyEventArgs (p0));
+		}
+
+		/// <summary>
+		/// Reports true once every handler has been removed.
+		/// </summary>
+		internal static bool __IsEmpty (IOnVerifyListenerImplementor value)
+		{
+			return value.Handler == null;
+		}
+	}
+
+}

@@ -1,0 +1,16 @@
+using PersonalNefroCalc.Models;
+using PersonalNefroCalc.DBase;
+
+namespace PersonalNefroCalc.Logic
+{
+  /// <summary>
+  /// Selects which estimation formula computes the result.
+  /// </summary>
+  public enum FormulaType
+  {
+    Mayo,
+    MDRD,
+    CKD
+  }
+
+}

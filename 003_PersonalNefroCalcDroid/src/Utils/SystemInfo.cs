@@ -1,0 +1,45 @@
+using System;
+using System.Globalization;
+using System.Threading;
+using Android.Net;
+
+using Android.App;
+using Android.Content;
+using Android.Provider;
+using Java.Util;
+using PersonalNefroCalc.Utils;
+
+namespace PersonalNefroCalc.Droid.Utils {
+    class SystemInfo : ISystemInfo {
+
+        public string CurrentLocale {
+            get {
+                var locale = Locale.Default;
+                locale.Language.Replace("_", "-");
+              
+                // Java locales use underscores, as in en_US; replacing them gives the en-US form
+                // CultureInfo accepts.
+                var langCode = locale.ToString().Replace("_", "-");
+               
+                return langCode;
+            }
+
+            set {
+                var culture = new CultureInfo (value);
+                // Only the calling thread's cultures change.
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
+        }
+
+        public bool IsInternetConnected {
+            get {
+                var cm = (ConnectivityManager)Application.Context.GetSystemService(Android.Content.Context.ConnectivityService);
+                NetworkInfo networkInfo = cm.ActiveNetworkInfo;
+                // A null ActiveNetworkInfo means no active network, reported as offline.
+                return (networkInfo != null && networkInfo.IsConnected);
+            }
+        }
+
+    }
+}
