@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using PersonalNefroCalc.Data;
 using PersonalNefroCalc.Lang;
 using PersonalNefroCalc.Logic;
-using PersonalNefroCalc.Messages;
 using PersonalNefroCalc.Utils;
 using Xamarin.Forms;
 

@@ -1,6 +1,3 @@
-using PersonalNefroCalc.Models;
-using PersonalNefroCalc.DBase;
-
 namespace PersonalNefroCalc.Logic
 {
   /// <summary>
