@@ -14,6 +14,7 @@ using Java.Lang;
 using Android.Runtime;
 
 
+[assembly: Xamarin.Forms.Dependency (typeof (PersonalNefroCalc.Droid.MainActivity.SQLitePlatformAndroidRegister))]
 namespace PersonalNefroCalc.Droid
 {
 	[Activity (Label = "PersonalNefroCalc",

@@ -19,8 +19,6 @@ namespace Android.Content
 	{
 		public const string ConnectivityService = "connectivity";
 
-		static readonly Dictionary<string, SharedPreferences> _prefs = new Dictionary<string, SharedPreferences>();
-
 		protected Context()
 		{
 		}
@@ -41,11 +39,12 @@ namespace Android.Content
 
 		public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
 		{
-			lock (_prefs)
+			var prefs = App.Host.Preferences;
+			lock (prefs)
 			{
 				SharedPreferences p;
-				if (!_prefs.TryGetValue(name, out p))
-					_prefs[name] = p = new SharedPreferences();
+				if (!prefs.TryGetValue(name, out p))
+					prefs[name] = p = new SharedPreferences();
 				return p;
 			}
 		}
@@ -111,7 +110,7 @@ namespace Android.Content
 	/// <summary>
 	/// Preferences of one name; an editor's changes are seen once committed.
 	/// </summary>
-	class SharedPreferences : ISharedPreferences
+	public class SharedPreferences : ISharedPreferences
 	{
 		readonly Dictionary<string, object> _values = new Dictionary<string, object>();
 
@@ -304,8 +303,14 @@ namespace Android.App
 	/// </summary>
 	public static class Host
 	{
-		static readonly List<Content.Intent> _opened = new List<Content.Intent>();
-		static readonly List<Dialog> _dialogs = new List<Dialog>();
+		static List<Content.Intent> _opened = new List<Content.Intent>();
+		static List<Dialog> _dialogs = new List<Dialog>();
+		internal static Dictionary<string, Content.SharedPreferences> Preferences = new Dictionary<string, Content.SharedPreferences>();
+
+		/// <summary>
+		/// The app's own data folder, the Personal folder of the app's process.
+		/// </summary>
+		public static string DataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android", "com.eat.android.personalnefrocalc", "files");
 
 		public static int StatusBarHeight = 50;
 		public static bool IsOnline = true;
@@ -321,9 +326,23 @@ namespace Android.App
 		/// </summary>
 		public static Activity Launch(System.Reflection.Assembly app)
 		{
+			System.IO.Directory.CreateDirectory(DataFolder);
+			Environment.SetEnvironmentVariable("HOME", DataFolder);
 			ResourceClass = app.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Drawable") != null);
 			var main = app.GetTypes().First(t => t.GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.MainLauncher));
 			return Start(new Content.Intent(Current, main));
+		}
+
+		/// <summary>
+		/// A new device: no preferences, a new data folder, nothing opened or shown yet.
+		/// </summary>
+		public static void Reset()
+		{
+			Preferences = new Dictionary<string, Content.SharedPreferences>();
+			_opened = new List<Content.Intent>();
+			_dialogs = new List<Dialog>();
+			DataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-" + Guid.NewGuid().ToString("N"));
+			Current = null;
 		}
 
 		internal static Activity Start(Content.Intent intent)

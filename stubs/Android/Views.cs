@@ -60,7 +60,7 @@ namespace Android.Views
 	}
 
 	/// <summary>
-	/// The device's one screen: 720 x 1280 pixels at density 2, less the status bar for the app.
+	/// The device's one screen: 720 x 1280 pixels at density 2, with no navigation bar.
 	/// </summary>
 	public class Display
 	{
@@ -71,7 +71,7 @@ namespace Android.Views
 		{
 			outMetrics.Density = Density;
 			outMetrics.WidthPixels = Width;
-			outMetrics.HeightPixels = Height - App.Host.StatusBarHeight;
+			outMetrics.HeightPixels = Height;
 		}
 
 		public void GetRealMetrics(Util.DisplayMetrics outMetrics)
@@ -84,7 +84,7 @@ namespace Android.Views
 		public void GetSize(Graphics.Point outSize)
 		{
 			outSize.X = Width;
-			outSize.Y = Height - App.Host.StatusBarHeight;
+			outSize.Y = Height;
 		}
 
 		public void GetRealSize(Graphics.Point outSize)
@@ -363,7 +363,21 @@ namespace Android.Widget
 		{
 		}
 
-		public string Text { get; set; }
+		string _text;
+
+		public event EventHandler TextChanged;
+
+		public string Text
+		{
+			get { return _text; }
+			set
+			{
+				_text = value;
+				var h = TextChanged;
+				if (h != null) h(this, EventArgs.Empty);
+			}
+		}
+
 		public float TextSize { get; set; }
 		public GravityFlags Gravity { get; set; }
 		public Graphics.Typeface Typeface { get; set; }

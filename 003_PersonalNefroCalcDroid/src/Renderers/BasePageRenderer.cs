@@ -6,6 +6,7 @@ using PersonalNefroCalc.Droid;
 using Android.Widget;
 using Android.App;
 
+[assembly: ExportRenderer (typeof (PersonalNefroCalc.Pages.BasePage), typeof (PersonalNefroCalc.Droid.Renderers.BasePageRenderer))]
 namespace PersonalNefroCalc.Droid.Renderers
 {
 	public class BasePageRenderer : PageRenderer 

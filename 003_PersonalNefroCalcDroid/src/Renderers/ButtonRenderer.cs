@@ -6,6 +6,7 @@ using PersonalNefroCalc.Controls;
 using Android.Graphics;
 using Android.Views;
 
+[assembly: ExportRenderer (typeof (ResponsiveButton), typeof (PersonalNefroCalc.Droid.Renderers.ResponsiveButtonRenderer))]
 namespace PersonalNefroCalc.Droid.Renderers
 {
 	internal static class ImageExtensions

@@ -5,6 +5,7 @@ using Android.Graphics;
 using Android.Content.Res;
 using PersonalNefroCalc.Controls;
 
+[assembly: ExportRenderer (typeof (MyEntry), typeof (PersonalNefroCalc.Droid.Renderers.MyEntryRenderer))]
 namespace PersonalNefroCalc.Droid.Renderers
 {
 	internal class MyEntryRenderer : EntryRenderer

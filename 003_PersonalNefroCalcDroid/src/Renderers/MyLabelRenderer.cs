@@ -4,6 +4,7 @@ using Android.Text.Method;
 using PersonalNefroCalc.Controls;
 using Android.Text.Util;
 
+[assembly: ExportRenderer (typeof (MyLabel), typeof (PersonalNefroCalc.Droid.Renderers.MyLabelRenderer))]
 namespace PersonalNefroCalc.Droid.Renderers
 {
 	internal class MyLabelRenderer : LabelRenderer

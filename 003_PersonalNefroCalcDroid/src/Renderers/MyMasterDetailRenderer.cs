@@ -3,6 +3,7 @@ using Android.Content;
 using PersonalNefroCalc.Controls;
 using Android.Views;
 
+[assembly: Xamarin.Forms.ExportRenderer (typeof (MyMasterDetailPage), typeof (PersonalNefroCalc.Droid.Renderers.MyMasterDetailRenderer))]
 namespace PersonalNefroCalc.Droid.Renderers
 {
 	public class MyMasterDetailRenderer : MasterDetailRenderer

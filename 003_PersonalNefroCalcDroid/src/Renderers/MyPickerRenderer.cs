@@ -7,6 +7,7 @@ using PersonalNefroCalc.Controls;
 using Android.Text;
 using PersonalNefroCalc.Utils;
 
+[assembly: ExportRenderer (typeof (MyPicker), typeof (PersonalNefroCalc.Droid.Renderers.MyPickerRenderer))]
 namespace PersonalNefroCalc.Droid.Renderers
 {
 	internal class MyPickerRenderer : PickerRenderer

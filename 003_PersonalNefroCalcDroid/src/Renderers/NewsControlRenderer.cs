@@ -1,6 +1,7 @@
 using System;
 using Android.Content;
 using UK.CO.Jasonfry.Android.Tools.UI;
+using SwipeView = UK.CO.Jasonfry.Android.Tools.UI.SwipeView;
 using Android.Widget;
 using Android.Views;
 using PersonalNefroCalc.Controls;
@@ -10,6 +11,7 @@ using Xamarin.Forms;
 using Android.Graphics;
 
 
+[assembly: ExportRenderer (typeof (NewsControl), typeof (PersonalNefroCalc.Droid.Renderers.NewsControlRenderer))]
 namespace PersonalNefroCalc.Droid.Renderers
 {
 	internal class NewsControlRenderer : ViewRenderer

@@ -5,10 +5,9 @@ using Android.Widget;
 using Android.Views;
 using Android.Animation;
 using Android.App;
-using Android.Views.Animations;
 using PersonalNefroCalc.Controls;
-using Android.Provider;
 
+[assembly: ExportRenderer (typeof (PersonalNefroCalc.Controls.StateButton), typeof (PersonalNefroCalc.Droid.Renderers.StateButtonRenderer))]
 namespace PersonalNefroCalc.Droid.Renderers
 {
 	internal class StateButtonRenderer : ViewRenderer

@@ -1,6 +1,7 @@
 using Xamarin.Forms.Platform.Android;
 using Android.Content;
 
+[assembly: Xamarin.Forms.ExportRenderer (typeof (PersonalNefroCalc.TutorialOverlay), typeof (PersonalNefroCalc.Droid.Renderers.TutorialOverlayRenderer))]
 namespace PersonalNefroCalc.Droid.Renderers
 {
 	internal class TutorialOverlayRenderer : ViewRenderer

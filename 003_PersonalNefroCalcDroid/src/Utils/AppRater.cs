@@ -1,10 +1,8 @@
 using System;
 using Android.App;
 using Android.Widget;
-using Forms;
 using Android.Content;
 using Android.Views;
-using App;
 
 namespace PersonalNefroCalc.Droid.Utils
 {
@@ -78,7 +76,7 @@ namespace PersonalNefroCalc.Droid.Utils
             b1.Text = string.Format(Globals.AppRate_Button1, APP_TITLE);
             b1.Click += (s, e) =>
             {
-                Globals.StatLog.RateFollowed();
+                App.Globals.StatLog.RateFollowed();
                 mContext.StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("market://details?id=" + APP_PNAME)));
                 dialog.Dismiss();
             };
@@ -88,7 +86,7 @@ namespace PersonalNefroCalc.Droid.Utils
             b2.Text = Globals.AppRate_Button2;
             b2.Click += (s, e) =>
             {
-                Globals.StatLog.RateDelayed();
+                App.Globals.StatLog.RateDelayed();
                 // Resetting the count to zero means five more launches before the next prompt.
                 if (editor != null) {
                     editor.PutLong("launch_count", 0); editor.Commit();
@@ -101,7 +99,7 @@ namespace PersonalNefroCalc.Droid.Utils
             b3.Text = Globals.AppRate_Button3;
             b3.Click += (s, e) =>
             {
-                Globals.StatLog.RateCancelled();
+                App.Globals.StatLog.RateCancelled();
                 if (editor != null) {
                     editor.PutBoolean("dontshowagain", true); editor.Commit();
                 }

@@ -9,6 +9,7 @@ using PersonalNefroCalc.Utils;
 using Forms = Xamarin.Forms;
 using Android.Graphics;
 
+[assembly: Xamarin.Forms.Dependency (typeof (PersonalNefroCalc.Droid.Utils.DeviceInfo))]
 namespace PersonalNefroCalc.Droid.Utils
 {
     /// <summary>

@@ -3,7 +3,9 @@ using System.IO;
 using PersonalNefroCalc.Utils;
 using ModernHttpClient;
 using System.Net.Http;
+using System.Threading.Tasks;
 
+[assembly: Xamarin.Forms.Dependency (typeof (PersonalNefroCalc.Droid.Utils.FileService))]
 namespace PersonalNefroCalc.Droid.Utils
 {
 	/// <summary>
@@ -68,6 +70,13 @@ namespace PersonalNefroCalc.Droid.Utils
                 throw result.Exception;
             }
             return result.Result;
+        }
+        /// <summary>
+        /// Comes back unstarted; the caller runs it.
+        /// </summary>
+        public Task<string> DownloadStringAsync(string url)
+        {
+            return new Task<string>(() => new HttpClient(new NativeMessageHandler()).GetStringAsync(url).Result);
         }
     }
 }

@@ -3,6 +3,7 @@ using Android.Content;
 using Android.App;
 using PersonalNefroCalc.Utils;
 
+[assembly: Xamarin.Forms.Dependency (typeof (PersonalNefroCalc.Droid.Utils.Settings))]
 namespace PersonalNefroCalc.Droid.Utils
 {
     /// <summary>

@@ -3,6 +3,7 @@ using Com.Lansavan.Core.Data.Metrics.Aggregated.Events;
 using Android.App;
 using PersonalNefroCalc.Utils;
 
+[assembly: Xamarin.Forms.Dependency (typeof (PersonalNefroCalc.Droid.Utils.StatLog))]
 namespace PersonalNefroCalc.Droid.Utils
 {
     /// <summary>

@@ -5,10 +5,10 @@ using Android.Net;
 
 using Android.App;
 using Android.Content;
-using Android.Provider;
 using Java.Util;
 using PersonalNefroCalc.Utils;
 
+[assembly: Xamarin.Forms.Dependency (typeof (PersonalNefroCalc.Droid.Utils.SystemInfo))]
 namespace PersonalNefroCalc.Droid.Utils {
     class SystemInfo : ISystemInfo {
 
