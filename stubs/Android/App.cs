@@ -132,6 +132,11 @@ namespace Android.Content
 			return new Editor(this);
 		}
 
+		internal void Clear()
+		{
+			lock (_values) _values.Clear();
+		}
+
 		class Editor : ISharedPreferencesEditor
 		{
 			readonly SharedPreferences _prefs;
@@ -305,7 +310,7 @@ namespace Android.App
 	{
 		static List<Content.Intent> _opened = new List<Content.Intent>();
 		static List<Dialog> _dialogs = new List<Dialog>();
-		internal static Dictionary<string, Content.SharedPreferences> Preferences = new Dictionary<string, Content.SharedPreferences>();
+		internal static readonly Dictionary<string, Content.SharedPreferences> Preferences = new Dictionary<string, Content.SharedPreferences>();
 
 		/// <summary>
 		/// The app's own data folder, the Personal folder of the app's process.
@@ -326,23 +331,30 @@ namespace Android.App
 		/// </summary>
 		public static Activity Launch(System.Reflection.Assembly app)
 		{
-			System.IO.Directory.CreateDirectory(DataFolder);
-			Environment.SetEnvironmentVariable("HOME", DataFolder);
+			UseDataFolder();
 			ResourceClass = app.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Drawable") != null);
 			var main = app.GetTypes().First(t => t.GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.MainLauncher));
 			return Start(new Content.Intent(Current, main));
 		}
 
 		/// <summary>
-		/// A new device: no preferences, a new data folder, nothing opened or shown yet.
+		/// A new device: empty preferences, a new data folder, nothing opened or shown yet.
 		/// </summary>
 		public static void Reset()
 		{
-			Preferences = new Dictionary<string, Content.SharedPreferences>();
+			lock (Preferences)
+				foreach (var prefs in Preferences.Values)
+					prefs.Clear();
 			_opened = new List<Content.Intent>();
 			_dialogs = new List<Dialog>();
 			DataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-" + Guid.NewGuid().ToString("N"));
-			Current = null;
+			UseDataFolder();
+		}
+
+		static void UseDataFolder()
+		{
+			System.IO.Directory.CreateDirectory(DataFolder);
+			Environment.SetEnvironmentVariable("HOME", DataFolder);
 		}
 
 		internal static Activity Start(Content.Intent intent)

@@ -139,13 +139,16 @@ namespace Xamarin.Forms.Platform.Android
 	/// </summary>
 	public class FormsApplicationActivity : global::Android.App.Activity
 	{
+		static readonly object _alerts = new object();
+
 		/// <summary>
 		/// The app's pages become platform-enabled, pages added later too, so alerts reach the
 		/// platform, which shows them as dialogs.
 		/// </summary>
 		protected void LoadApplication(Application application)
 		{
-			MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => ShowAlert(args));
+			MessagingCenter.Unsubscribe<Page, AlertArguments>(_alerts, Page.AlertSignalName);
+			MessagingCenter.Subscribe<Page, AlertArguments>(_alerts, Page.AlertSignalName, (page, args) => ShowAlert(args));
 			application.DescendantAdded += (s, e) => Enable(e.Element);
 			Enable(application.MainPage);
 			foreach (var element in application.MainPage.Descendants())
@@ -167,16 +170,17 @@ namespace Xamarin.Forms.Platform.Android
 			if (visual != null) visual.IsPlatformEnabled = true;
 		}
 
-		void ShowAlert(AlertArguments args)
+		static void ShowAlert(AlertArguments args)
 		{
-			var dialog = new global::Android.App.Dialog(this);
+			var context = global::Android.App.Host.Current;
+			var dialog = new global::Android.App.Dialog(context);
 			dialog.SetTitle(args.Title);
-			var layout = new LinearLayout(this) { Orientation = Orientation.Vertical };
-			layout.AddView(new TextView(this) { Text = args.Message });
+			var layout = new LinearLayout(context) { Orientation = Orientation.Vertical };
+			layout.AddView(new TextView(context) { Text = args.Message });
 			foreach (var answer in new[] { args.Accept, args.Cancel })
 			{
 				if (answer == null) continue;
-				var button = new global::Android.Widget.Button(this) { Text = answer };
+				var button = new global::Android.Widget.Button(context) { Text = answer };
 				var result = answer == args.Accept;
 				button.Click += (s, e) =>
 				{

@@ -43,7 +43,7 @@ namespace PersonalNefroCalc.Logic
                     double sexMayo = input.IsMale ? 0 : -0.205;
                     // Creatinine below 0.8 is raised to 0.8 before the Mayo formula.
                     crea = Math.Max(0.8, crea);
-                    output.Value = Math.Exp(1.911 + 5.249/crea - 2.114/Math.Pow(crea, 2) - 0.00686*input.Age - sexMayo);
+                    output.Value = Math.Exp(1.911 + 5.249/crea - 2.114/Math.Pow(crea, 2) - 0.00686*input.Age + sexMayo);
                     output.Ratio = 0.1;
                     break;
                 default:
