@@ -153,6 +153,11 @@ namespace Xamarin.Forms.Platform.Android
 			Enable(application.MainPage);
 			foreach (var element in application.MainPage.Descendants())
 				Enable(element);
+			foreach (var navigation in application.MainPage.Descendants().Concat(new[] { application.MainPage }).OfType<INavigationPageController>())
+			{
+				navigation.PushRequested += Transition;
+				navigation.PopRequested += Transition;
+			}
 			var d = global::Android.Views.Display.Density;
 			var screen = new Rectangle(0, 0, global::Android.Views.Display.Width / d, (global::Android.Views.Display.Height - global::Android.App.Host.StatusBarHeight) / d);
 			var drawer = application.MainPage as IMasterDetailPageController;
@@ -162,6 +167,14 @@ namespace Xamarin.Forms.Platform.Android
 				drawer.MasterBounds = screen;
 			}
 			application.MainPage.Layout(screen);
+		}
+
+		/// <summary>
+		/// An animated push or pop takes as long as its transition.
+		/// </summary>
+		static void Transition(object sender, NavigationRequestedEventArgs e)
+		{
+			if (e.Animated) e.Task = Task.Delay(250).ContinueWith(t => true);
 		}
 
 		static void Enable(Element element)

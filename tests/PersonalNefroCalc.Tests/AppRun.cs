@@ -96,7 +96,17 @@ namespace PersonalNefroCalc.Tests
 		{
 			var button = Find<Controls.ResponsiveButton>().First(b => b.GetType().IsGenericType && b.GetType().GetGenericArguments()[0].Name == pageType);
 			Tap(button);
-			WaitFor(() => CurrentPage.GetType().Name == pageType && ((ContentPage) CurrentPage).Content != null);
+			return Opened(pageType);
+		}
+
+		/// <summary>
+		/// Waits until the page of the given type is on screen and its navigation has finished.
+		/// </summary>
+		public static Page Opened(string pageType)
+		{
+			// The main page gets no back handler: it is ready once built again.
+			WaitFor(() => CurrentPage.GetType().Name == pageType && (CurrentPage is Pages.MainPage ? ((ContentPage) CurrentPage).Content != null : ((Pages.BasePage) CurrentPage).BackRequested != null));
+			Thread.Sleep(50);
 			return CurrentPage;
 		}
 

@@ -70,7 +70,7 @@ namespace PersonalNefroCalc.Tests
 			Assert.Equal("133.58", Entries()[2].Text);
 
 			AppRun.Tap(AppRun.Find<SimpleResponsiveButton>().Single(b => ((FileImageSource) b.Source).File == "button_close"));
-			AppRun.WaitFor(() => AppRun.CurrentPage is Pages.MainPage);
+			AppRun.Opened("MainPage");
 			AppRun.Open("MdrdPage");
 			AppRun.Tap(AppRun.Find<StateButton>().Single());
 			Calculate("70", "1.2");
