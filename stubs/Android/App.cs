@@ -313,9 +313,10 @@ namespace Android.App
 		internal static readonly Dictionary<string, Content.SharedPreferences> Preferences = new Dictionary<string, Content.SharedPreferences>();
 
 		/// <summary>
-		/// The app's own data folder, the Personal folder of the app's process.
+		/// The app's own data folder, the Personal folder of the app's process (on .NET, the
+		/// Documents folder of its home).
 		/// </summary>
-		public static string DataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android", "com.eat.android.personalnefrocalc", "files");
+		public static string DataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android", "com.eat.android.personalnefrocalc", "Documents");
 
 		public static int StatusBarHeight = 50;
 		public static bool IsOnline = true;
@@ -347,14 +348,14 @@ namespace Android.App
 					prefs.Clear();
 			_opened = new List<Content.Intent>();
 			_dialogs = new List<Dialog>();
-			DataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-" + Guid.NewGuid().ToString("N"));
+			DataFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-" + Guid.NewGuid().ToString("N"), "Documents");
 			UseDataFolder();
 		}
 
 		static void UseDataFolder()
 		{
 			System.IO.Directory.CreateDirectory(DataFolder);
-			Environment.SetEnvironmentVariable("HOME", DataFolder);
+			Environment.SetEnvironmentVariable("HOME", System.IO.Path.GetDirectoryName(DataFolder));
 		}
 
 		internal static Activity Start(Content.Intent intent)

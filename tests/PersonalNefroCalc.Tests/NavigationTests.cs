@@ -77,7 +77,7 @@ namespace PersonalNefroCalc.Tests
 				.Select(c => Params(c)["page"]));
 		}
 
-		static System.Collections.Generic.IDictionary<object, object> Params(JavaCall call)
+		internal static System.Collections.Generic.IDictionary<object, object> Params(JavaCall call)
 		{
 			return (System.Collections.Generic.IDictionary<object, object>) JNIEnv.Export((System.IntPtr) ((JavaInstance) call.Args[1]).Fields["stringParams"]);
 		}
