@@ -92,6 +92,7 @@ namespace Android.Runtime
 	/// </summary>
 	public class JavaInstance
 	{
+		public IntPtr Handle;
 		public string ClassName;
 		public readonly Dictionary<string, object> Fields = new Dictionary<string, object>();
 		public object Value;
@@ -145,7 +146,7 @@ namespace Android.Runtime
 			lock (_lock)
 			{
 				var h = new IntPtr(++_next);
-				_objects[h] = new JavaInstance { ClassName = className, Value = value };
+				_objects[h] = new JavaInstance { Handle = h, ClassName = className, Value = value };
 				return h;
 			}
 		}
