@@ -31,6 +31,8 @@ namespace PersonalNefroCalc.Tests
 		/// </summary>
 		public static MainActivity Start(bool newDevice = true)
 		{
+			// The work the app left running when the user left it ends with its process.
+			Thread.Sleep(300);
 			FeedServer.UseAsProxy();
 			if (newDevice) Host.Reset();
 			System.Globalization.CultureInfo.CurrentCulture = _culture;
