@@ -327,15 +327,76 @@ namespace Android.App
 		public static IList<Content.Intent> Opened { get { lock (_opened) return _opened.ToList(); } }
 		public static IList<Dialog> Dialogs { get { lock (_dialogs) return _dialogs.ToList(); } }
 
+		static readonly System.Collections.Concurrent.BlockingCollection<Action> _queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+		static readonly System.Threading.Thread _main = new System.Threading.Thread(Loop) { IsBackground = true, Name = "main" };
+
 		/// <summary>
-		/// Launches the app as the launcher does: the MainLauncher activity among the app's types.
+		/// The app's main thread: it runs what is posted to it, one at a time. An exception that
+		/// escapes goes to AndroidEnvironment.UnhandledExceptionRaiser.
+		/// </summary>
+		static void Loop()
+		{
+			System.Threading.SynchronizationContext.SetSynchronizationContext(new MainThreadContext());
+			foreach (var action in _queue.GetConsumingEnumerable())
+			{
+				try { action(); }
+				catch (Exception e) { Runtime.AndroidEnvironment.Raise(e); }
+			}
+		}
+
+		class MainThreadContext : System.Threading.SynchronizationContext
+		{
+			public override void Post(System.Threading.SendOrPostCallback d, object state) { Host.Post(() => d(state)); }
+			public override void Send(System.Threading.SendOrPostCallback d, object state) { Run(() => d(state)); }
+		}
+
+		public static bool IsMainThread
+		{
+			get { return System.Threading.Thread.CurrentThread == _main; }
+		}
+
+		public static void Post(Action action)
+		{
+			lock (_main)
+				if (!_main.IsAlive) _main.Start();
+			_queue.Add(action);
+		}
+
+		/// <summary>
+		/// Runs the action on the main thread and waits for it; its exception comes back here.
+		/// </summary>
+		public static void Run(Action action)
+		{
+			if (IsMainThread)
+			{
+				action();
+				return;
+			}
+			Exception error = null;
+			using (var done = new System.Threading.ManualResetEventSlim())
+			{
+				Post(() =>
+				{
+					try { action(); }
+					catch (Exception e) { error = e; }
+					finally { done.Set(); }
+				});
+				done.Wait();
+			}
+			if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+		}
+
+		/// <summary>
+		/// Launches the app as the launcher does: the MainLauncher activity among the app's types,
+		/// on the main thread.
 		/// </summary>
 		public static Activity Launch(System.Reflection.Assembly app)
 		{
 			UseDataFolder();
 			ResourceClass = app.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Drawable") != null);
 			var main = app.GetTypes().First(t => t.GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.MainLauncher));
-			return Start(new Content.Intent(Current, main));
+			Run(() => Start(new Content.Intent(Current, main)));
+			return Current;
 		}
 
 		/// <summary>

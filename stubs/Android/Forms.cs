@@ -52,7 +52,7 @@ namespace Xamarin.Forms
 
 			protected override void EnableTimer()
 			{
-				_timer = new Timer(_ => SendSignals(), null, 16, 16);
+				_timer = new Timer(_ => global::Android.App.Host.Post(() => SendSignals()), null, 16, 16);
 			}
 
 			protected override void DisableTimer()
@@ -64,11 +64,11 @@ namespace Xamarin.Forms
 
 		class AndroidPlatformServices : IPlatformServices
 		{
-			public bool IsInvokeRequired { get { return false; } }
+			public bool IsInvokeRequired { get { return !global::Android.App.Host.IsMainThread; } }
 			public string RuntimePlatform { get { return Device.Android; } }
 			public OSAppTheme RequestedTheme { get { return OSAppTheme.Light; } }
 
-			public void BeginInvokeOnMainThread(Action action) { action(); }
+			public void BeginInvokeOnMainThread(Action action) { global::Android.App.Host.Post(action); }
 			public Ticker CreateTicker() { return new AndroidTicker(); }
 			public Assembly[] GetAssemblies() { return AppDomain.CurrentDomain.GetAssemblies(); }
 			public string GetHash(string input) { return GetMD5Hash(input); }
@@ -111,7 +111,7 @@ namespace Xamarin.Forms
 			public void StartTimer(TimeSpan interval, Func<bool> callback)
 			{
 				Timer timer = null;
-				timer = new Timer(_ => { if (!callback()) timer.Dispose(); }, null, interval, interval);
+				timer = new Timer(_ => global::Android.App.Host.Post(() => { if (!callback()) timer.Dispose(); }), null, interval, interval);
 			}
 
 			public void QuitApplication() { }

@@ -34,14 +34,23 @@ namespace PersonalNefroCalc.Tests
 			// The work the app left running when the user left it ends with its process.
 			Thread.Sleep(300);
 			FeedServer.UseAsProxy();
-			if (newDevice) Host.Reset();
-			System.Globalization.CultureInfo.CurrentCulture = _culture;
-			System.Globalization.CultureInfo.CurrentUICulture = _culture;
+			if (newDevice)
+			{
+				Host.Reset();
+				Host.Run(() =>
+				{
+					System.Globalization.CultureInfo.CurrentCulture = _culture;
+					System.Globalization.CultureInfo.CurrentUICulture = _culture;
+				});
+			}
 			if (_started)
 			{
 				// The body of App's static constructor, which runs once in each process.
-				typeof(App).GetProperty("Globals").SetValue(null, new Globals());
-				typeof(App).GetProperty("TutorialControl").SetValue(null, new TutorialOverlay());
+				Host.Run(() =>
+				{
+					typeof(App).GetProperty("Globals").SetValue(null, new Globals());
+					typeof(App).GetProperty("TutorialControl").SetValue(null, new TutorialOverlay());
+				});
 				typeof(Globals).GetField("Back", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
 			}
 			_started = true;
@@ -63,14 +72,29 @@ namespace PersonalNefroCalc.Tests
 			get { return ((NavigationPage) Drawer.Detail).CurrentPage; }
 		}
 
+		/// <summary>
+		/// Runs on the app's main thread and gives back the result.
+		/// </summary>
+		public static T OnMain<T>(Func<T> func)
+		{
+			var result = default(T);
+			Host.Run(() => result = func());
+			return result;
+		}
+
 		public static IEnumerable<T> Find<T>(Element root = null)
 		{
-			return (root ?? CurrentPage).Descendants().OfType<T>();
+			return OnMain(() => (root ?? CurrentPage).Descendants().OfType<T>().ToArray());
 		}
 
 		public static IVisualElementRenderer Renderer(VisualElement element)
 		{
-			return Platform.CreateRendererWithContext(element, Host.Current);
+			return OnMain(() => Platform.CreateRendererWithContext(element, Host.Current));
+		}
+
+		public static void Back()
+		{
+			Host.Run(() => Host.Current.OnBackPressed());
 		}
 
 		/// <summary>
@@ -79,8 +103,11 @@ namespace PersonalNefroCalc.Tests
 		public static void Tap(VisualElement element)
 		{
 			var view = Renderer(element).View;
-			view.DispatchTouchEvent(MotionEvent.Obtain(MotionEventActions.Down, view.Width / 2f, view.Height / 2f));
-			view.DispatchTouchEvent(MotionEvent.Obtain(MotionEventActions.Up, view.Width / 2f, view.Height / 2f));
+			Host.Run(() =>
+			{
+				view.DispatchTouchEvent(MotionEvent.Obtain(MotionEventActions.Down, view.Width / 2f, view.Height / 2f));
+				view.DispatchTouchEvent(MotionEvent.Obtain(MotionEventActions.Up, view.Width / 2f, view.Height / 2f));
+			});
 		}
 
 		/// <summary>
@@ -114,7 +141,8 @@ namespace PersonalNefroCalc.Tests
 
 		public static void Type(Controls.MyEntry entry, string text)
 		{
-			((Android.Widget.EditText) ((EntryRenderer) Renderer(entry)).Control).Text = text;
+			var field = ((EntryRenderer) Renderer(entry)).Control;
+			Host.Run(() => field.Text = text);
 		}
 
 		/// <summary>
@@ -123,7 +151,8 @@ namespace PersonalNefroCalc.Tests
 		public static void Click(Dialog dialog, string text)
 		{
 			var layout = (Android.Views.ViewGroup) dialog.ContentView;
-			Enumerable.Range(0, layout.ChildCount).Select(layout.GetChildAt).OfType<Android.Widget.Button>().Single(b => b.Text == text).PerformClick();
+			var button = Enumerable.Range(0, layout.ChildCount).Select(layout.GetChildAt).OfType<Android.Widget.Button>().Single(b => b.Text == text);
+			Host.Run(() => button.PerformClick());
 		}
 
 		public static string Message(Dialog dialog)

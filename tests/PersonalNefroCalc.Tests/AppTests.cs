@@ -119,9 +119,11 @@ namespace PersonalNefroCalc.Tests
 		[Fact]
 		public void ADeviceLocaleWithoutStringsFallsBackToEnglish()
 		{
-			System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			AppRun.Start();
+			Host.Run(() => System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE"));
 			Host.Reset();
 			AppRun.Start(newDevice: false);
+			Assert.Equal("de-DE", AppRun.OnMain(() => App.Globals.SystemInfo.CurrentLocale));
 			Assert.Equal("en", App.Globals.AppSettings.GetString("locale"));
 			Assert.Equal("en", Lang.Language.GetByLocaleOrDefault("en-AU").Locale);
 		}

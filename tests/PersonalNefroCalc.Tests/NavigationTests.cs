@@ -1,4 +1,5 @@
 using System.Linq;
+using Android.App;
 using Android.Runtime;
 using PersonalNefroCalc.Controls;
 using PersonalNefroCalc.Droid;
@@ -62,14 +63,14 @@ namespace PersonalNefroCalc.Tests
 			var mark = JNIEnv.Calls.Count;
 			AppRun.Open("CKDPage");
 
-			AppRun.Drawer.IsPresented = true;
-			activity.OnBackPressed();
+			Host.Run(() => AppRun.Drawer.IsPresented = true);
+			AppRun.Back();
 			Assert.False(AppRun.Drawer.IsPresented);
 			Assert.IsType<Pages.CKDPage>(AppRun.CurrentPage);
 
-			activity.OnBackPressed();
+			AppRun.Back();
 			AppRun.Opened("MainPage");
-			activity.OnBackPressed();
+			AppRun.Back();
 			Assert.IsType<Pages.MainPage>(AppRun.CurrentPage);
 			Assert.False(activity.IsFinishing);
 

@@ -31,7 +31,7 @@ namespace PersonalNefroCalc.Tests
 			AppRun.Start(newDevice: false);
 
 			Assert.Equal("en-GB", App.Globals.AppSettings.GetString("locale"));
-			Assert.Equal("en-GB", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+			Assert.Equal("en-GB", AppRun.OnMain(() => System.Threading.Thread.CurrentThread.CurrentCulture.Name));
 			Assert.False(App.Globals.IsTutorialEnabled);
 		}
 	}
