@@ -105,11 +105,6 @@ namespace Java.Lang
 		internal Integer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
 		{
 		}
-
-		public int IntValue()
-		{
-			return (int) JNIEnv.GetInstance(Handle).Value;
-		}
 	}
 
 	[Register("java/lang/Throwable", DoNotGenerateAcw = true)]

@@ -87,7 +87,7 @@ namespace PersonalNefroCalc.Tests
 			var listener = Java.Lang.Object.GetObject<IPushListener>(((JavaInstance) set.Args[0]).Handle, JniHandleOwnership.DoNotTransfer);
 			listener.OnPushNotificationsReceived(new Dictionary<string, Java.Lang.Object> { { "id", new Java.Lang.Integer(7) } });
 			Assert.Same(manager, sender);
-			Assert.Equal(7, ((Java.Lang.Integer) received["id"]).IntValue());
+			Assert.Equal(7, JNIEnv.GetInstance(received["id"].Handle).Value);
 
 			manager.PushNotificationsReceived -= handler;
 			Assert.Null(Call("setPushListener").Args[0]);
