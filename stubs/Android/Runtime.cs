@@ -425,10 +425,12 @@ namespace Android.Runtime
 			get { return (Dictionary<object, IntPtr>) JNIEnv.GetInstance(Handle).Value; }
 		}
 
+		/// <summary>
+		/// String keys are kept as text, so equal strings find the same entry.
+		/// </summary>
 		static object Key(K key)
 		{
-			var h = JNIEnv.ToHandle(key);
-			return key is string ? (object) key : h;
+			return key is string ? (object) key : JNIEnv.ToHandle(key);
 		}
 
 		public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
