@@ -102,7 +102,11 @@ namespace PersonalNefroCalc.Tests
 		/// </summary>
 		public static void Tap(VisualElement element)
 		{
-			var view = Renderer(element).View;
+			Tap(Renderer(element).View);
+		}
+
+		public static void Tap(Android.Views.View view)
+		{
 			Host.Run(() =>
 			{
 				view.DispatchTouchEvent(MotionEvent.Obtain(MotionEventActions.Down, view.Width / 2f, view.Height / 2f));

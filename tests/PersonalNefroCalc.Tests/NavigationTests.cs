@@ -87,7 +87,7 @@ namespace PersonalNefroCalc.Tests
 		public void ANavigationAskedForWhileOneRunsIsDropped()
 		{
 			AppRun.Start();
-			var buttons = AppRun.Find<ResponsiveButton>().Where(b => b.GetType().IsGenericType).ToArray();
+			var buttons = AppRun.Find<ResponsiveButton>().Where(b => b.GetType().IsGenericType).Select(b => AppRun.Renderer(b).View).ToArray();
 			AppRun.Tap(buttons[0]);
 			AppRun.Tap(buttons[1]);
 			AppRun.Opened("CKDPage");
