@@ -23,6 +23,13 @@ namespace PersonalNefroCalc.Tests
 	static class AppRun
 	{
 		static bool _started;
+
+		static AppRun()
+		{
+			// The app waits for its downloads on pool threads, as on a phone; a test run starts it
+			// many times over, so the pool starts with room for them.
+			ThreadPool.SetMinThreads(64, 64);
+		}
 		static readonly System.Globalization.CultureInfo _culture = System.Globalization.CultureInfo.CurrentCulture;
 
 		/// <summary>

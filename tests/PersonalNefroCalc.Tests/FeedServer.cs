@@ -32,20 +32,28 @@ namespace PersonalNefroCalc.Tests
 		{
 			while (true)
 			{
-				using (var client = await _listener.AcceptTcpClientAsync())
-				{
-					var stream = client.GetStream();
-					var buffer = new byte[8192];
-					var read = 0;
-					while (!Encoding.ASCII.GetString(buffer, 0, read).Contains("\r\n\r\n"))
-						read += await stream.ReadAsync(buffer, read, buffer.Length - read);
-					Requests++;
-					var feed = Feed;
-					var body = Encoding.UTF8.GetBytes(feed ?? "");
-					var head = Encoding.ASCII.GetBytes((feed == null ? "HTTP/1.1 404 Not Found" : "HTTP/1.1 200 OK") + "\r\nContent-Type: application/atom+xml\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
-					await stream.WriteAsync(head, 0, head.Length);
-					await stream.WriteAsync(body, 0, body.Length);
-				}
+				var client = await _listener.AcceptTcpClientAsync();
+				var _ = Task.Run(() => Answer(client));
+			}
+		}
+
+		static async Task Answer(TcpClient client)
+		{
+			using (client)
+			{
+				var stream = client.GetStream();
+				var buffer = new byte[8192];
+				int read = 0, n = 1;
+				while (n > 0 && !Encoding.ASCII.GetString(buffer, 0, read).Contains("\r\n\r\n"))
+					read += n = await stream.ReadAsync(buffer, read, buffer.Length - read);
+				// A client that closed before its request ended gets no answer.
+				if (n == 0) return;
+				System.Threading.Interlocked.Increment(ref Requests);
+				var feed = Feed;
+				var body = Encoding.UTF8.GetBytes(feed ?? "");
+				var head = Encoding.ASCII.GetBytes((feed == null ? "HTTP/1.1 404 Not Found" : "HTTP/1.1 200 OK") + "\r\nContent-Type: application/atom+xml\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+				await stream.WriteAsync(head, 0, head.Length);
+				await stream.WriteAsync(body, 0, body.Length);
 			}
 		}
 	}
