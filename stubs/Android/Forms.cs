@@ -92,11 +92,7 @@ namespace Xamarin.Forms
 
 			public Color GetNamedColor(string name) { return Color.Default; }
 
-			public async Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken)
-			{
-				using (var client = new System.Net.Http.HttpClient())
-					return new MemoryStream(await client.GetByteArrayAsync(uri));
-			}
+			public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) { throw new NotSupportedException(); }
 
 			public IIsolatedStorageFile GetUserStoreForApplication() { throw new NotSupportedException(); }
 
@@ -150,11 +146,11 @@ namespace Xamarin.Forms.Platform.Android
 			MessagingCenter.Unsubscribe<Page, AlertArguments>(_alerts, Page.AlertSignalName);
 			MessagingCenter.Subscribe<Page, AlertArguments>(_alerts, Page.AlertSignalName, (page, args) => ShowAlert(args));
 			application.DescendantAdded += (s, e) => Enable(e.Element);
-			Enable(application.MainPage);
-			foreach (var element in application.MainPage.Descendants())
-				Enable(element);
-			foreach (var navigation in application.MainPage.Descendants().Concat(new[] { application.MainPage }).OfType<INavigationPageController>())
+			foreach (var element in application.MainPage.Descendants().Concat(new[] { application.MainPage }))
 			{
+				Enable(element);
+				var navigation = element as INavigationPageController;
+				if (navigation == null) continue;
 				navigation.PushRequested += Transition;
 				navigation.PopRequested += Transition;
 			}

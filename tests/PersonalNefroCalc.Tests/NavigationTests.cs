@@ -36,7 +36,7 @@ namespace PersonalNefroCalc.Tests
 		[Fact]
 		public void TheMenuOpensItsPagesAndCloses()
 		{
-			var activity = AppRun.Start();
+			AppRun.Start();
 			var menu = (Pages.MenuPage) AppRun.Drawer.Master;
 
 			AppRun.Tap(Button("button_menu"));
