@@ -211,7 +211,15 @@ namespace Android.Content.Res
 
 		public Graphics.Drawables.Drawable GetDrawable(int id)
 		{
-			return id == 0 ? null : new Graphics.Drawables.ResourceDrawable(id);
+			if (id == 0) throw new NotFoundException("Resource ID #0x0");
+			return new Graphics.Drawables.ResourceDrawable(id);
+		}
+
+		public class NotFoundException : Exception
+		{
+			public NotFoundException(string message) : base(message)
+			{
+			}
 		}
 	}
 }

@@ -52,12 +52,13 @@ namespace PersonalNefroCalc.Droid.Renderers
 				var fileImageSource = _element.Source as FileImageSource;
 				if (fileImageSource != null && fileImageSource.File != null) {
 					// The image is looked up by file name under drawable; a missing name gives id
-					// 0 for the drawable lookup.
+					// 0 and the button shows no image.
 					int resID = Resources.GetIdentifier (
 						String.Concat ("drawable/", fileImageSource.File), "raw", Context.PackageName);				
 					var image = new ImageView (Context);
 					image.SetScaleType (_element.Aspect.ToScaleType ());
-					image.SetImageDrawable (Resources.GetDrawable (resID));
+					if (resID != 0)
+						image.SetImageDrawable (Resources.GetDrawable (resID));
 					image.LayoutParameters = new LinearLayout.LayoutParams (
 						LinearLayout.LayoutParams.MatchParent, 
 						LinearLayout.LayoutParams.MatchParent);
