@@ -29,7 +29,8 @@ namespace PersonalNefroCalc.Tests
 		[Fact]
 		public void ADownAndAnUpInsideIsOneTapAndAnUpOutsideOrACancelIsNone()
 		{
-			foreach (var image in new ResponsiveImage[] { new ResponsiveImage("sign_male"), new ResponsiveButton("button_mayo") })
+			// A button whose name is no drawable, such as "button_mayo.png", still shows and taps.
+			foreach (var image in new ResponsiveImage[] { new ResponsiveImage("sign_male"), new ResponsiveButton("button_mayo"), new ResponsiveButton("button_mayo.png") })
 			{
 				int taps = 0, ups = 0;
 				image.Tap += (s, e) => taps++;
