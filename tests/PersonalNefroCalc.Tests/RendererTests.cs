@@ -79,6 +79,16 @@ namespace PersonalNefroCalc.Tests
 			Touch(view, MotionEventActions.Up, 30);
 			Assert.False(button.IsToggled);
 			Assert.True(knob.TranslationX < 0);
+
+			// A switch made on shows its knob on the on side, and a tap turns it off.
+			button = new StateButton { IsToggled = true };
+			view = Laid(button);
+			knob = ((ViewGroup) ((ViewGroup) view).GetChildAt(0)).GetChildAt(1);
+			Assert.True(knob.TranslationX > 0);
+			Touch(view, MotionEventActions.Down, 20);
+			Touch(view, MotionEventActions.Up, 22);
+			Assert.False(button.IsToggled);
+			Assert.True(knob.TranslationX < 0);
 		}
 
 		[Fact]

@@ -49,9 +49,9 @@ namespace PersonalNefroCalc.Droid.Renderers
 			if (_triggerHead != null)
 			{
 				_element.IsToggled = !_element.IsToggled;
-				// The target side is chosen from the knob's current offset, not from IsToggled, so
-				// both must stay in step.
-				var x = _triggerHead.TranslationX > 0 ? (float)_offsetX : _width;
+				// The target side follows the new IsToggled, so a second tap during the animation
+				// still sends the knob to the side of the state.
+				var x = _element.IsToggled ? _width : (float)_offsetX;
 				var trans = PropertyValuesHolder.OfFloat ("TranslationX", x);
 				var animator = ObjectAnimator.OfPropertyValuesHolder (_triggerHead, trans);
 				animator.SetDuration (100);
@@ -94,8 +94,8 @@ namespace PersonalNefroCalc.Droid.Renderers
 
 				_grid.AddView (_backGround);
 				_grid.AddView (_triggerHead);
-				// The knob starts on the off side; a toggled start state is not drawn here.
-				_triggerHead.TranslationX = _offsetX;
+				// The knob starts on the side of the element's start state.
+				_triggerHead.TranslationX = _element.IsToggled ? _width : _offsetX;
 
 				Touch += HandleTouch;
 
