@@ -48,6 +48,11 @@ namespace PersonalNefroCalc.Tests
 
 			Assert.Equal("market://details?id=com.eat.android.personalnefrocalc", Host.Opened.Single().Data.ToString());
 			Assert.Contains(AppRun.CallsSince(mark), c => c.Name == "customEvent" && (string) c.Args[0] == "RateFollowed");
+
+			// Having rated, the user is not asked again.
+			var shown = Host.Dialogs.Count;
+			AppRun.Start(newDevice: false);
+			Assert.Null(RateDialog(shown));
 		}
 
 		[Fact]

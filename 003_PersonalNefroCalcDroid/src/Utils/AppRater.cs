@@ -77,6 +77,9 @@ namespace PersonalNefroCalc.Droid.Utils
             b1.Click += (s, e) =>
             {
                 App.Globals.StatLog.RateFollowed();
+                if (editor != null) {
+                    editor.PutBoolean("dontshowagain", true); editor.Commit();
+                }
                 mContext.StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("market://details?id=" + APP_PNAME)));
                 dialog.Dismiss();
             };
