@@ -62,7 +62,7 @@ namespace PersonalNefroCalc.Droid.Utils
         /// </summary>
         public byte[] DownloadBytes(string url)
         {
-            HttpClient c = new HttpClient(new NativeMessageHandler());
+            using HttpClient c = new HttpClient(new NativeMessageHandler());
             var result = c.GetByteArrayAsync(url);
             result.Wait();
             if(result.Exception != null)
@@ -76,7 +76,11 @@ namespace PersonalNefroCalc.Droid.Utils
         /// </summary>
         public Task<string> DownloadStringAsync(string url)
         {
-            return new Task<string>(() => new HttpClient(new NativeMessageHandler()).GetStringAsync(url).Result);
+            return new Task<string>(() =>
+            {
+                using HttpClient c = new HttpClient(new NativeMessageHandler());
+                return c.GetStringAsync(url).Result;
+            });
         }
     }
 }
