@@ -43,7 +43,7 @@ namespace PersonalNefroCalc.Droid
 			// Analytics is started after base.OnCreate but before Forms and the app load, so
 			// events raised during startup can be sent.
 			LansaVan.Init(Android.App.Application.Context, "YOUR_LANSAVAN_APP_ID", "YOUR_LANSAVAN_SECRET");
-			Thread.DefaultUncaughtExceptionHandler = new Dummy();
+			Thread.DefaultUncaughtExceptionHandler = new Dummy { Default = Thread.DefaultUncaughtExceptionHandler };
 			global::Xamarin.Forms.Forms.Init(this, bundle);
 
 			// Zero means the platform has no such dimension, and the stored height is then left
@@ -95,9 +95,14 @@ namespace PersonalNefroCalc.Droid
 		}
 
 		private class Dummy : Java.Lang.Object, Thread.IUncaughtExceptionHandler {
+			// The platform's handler, which ends the process, still runs after the log line.
+			public Thread.IUncaughtExceptionHandler Default;
+
 			public void UncaughtException (Thread thread, Throwable ex)
 			{
 				Console.WriteLine ("ERROR: " + ex.Message);
+				if (Default != null)
+					Default.UncaughtException (thread, ex);
 			}
 		}
 	}
