@@ -105,11 +105,14 @@ namespace Com.Lansavan.Cheat.Consts {
             if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
                 id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/lansavan/cheat/consts/TimeStatus;");
             // The Java valueOf of an enum throws for a null or unknown name. That exception comes
-            // out of CallStaticObjectMethod before the local string below is deleted.
+            // out of CallStaticObjectMethod, and the local string below is still deleted.
             IntPtr native_p0 = JNIEnv.NewString (p0);
-            global::Com.Lansavan.Cheat.Consts.TimeStatus __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Cheat.Consts.TimeStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-            JNIEnv.DeleteLocalRef (native_p0);
-            return __ret;
+            try {
+                global::Com.Lansavan.Cheat.Consts.TimeStatus __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Cheat.Consts.TimeStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+                return __ret;
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p0);
+            }
         }
 
         static IntPtr id_values;

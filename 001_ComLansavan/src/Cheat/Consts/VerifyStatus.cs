@@ -129,9 +129,12 @@ namespace Com.Lansavan.Cheat.Consts {
             // A null p0 becomes a null Java string, and Java enum valueOf throws
             // NullPointerException for it.
             IntPtr native_p0 = JNIEnv.NewString (p0);
-            global::Com.Lansavan.Cheat.Consts.VerifyStatus __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Cheat.Consts.VerifyStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-            JNIEnv.DeleteLocalRef (native_p0);
-            return __ret;
+            try {
+                global::Com.Lansavan.Cheat.Consts.VerifyStatus __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Cheat.Consts.VerifyStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+                return __ret;
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p0);
+            }
         }
 
         static IntPtr id_values;

@@ -248,11 +248,14 @@ namespace Com.Lansavan.Core.Network {
 			// The managed string is copied into a new Java string whose local ref must be deleted
 			// after the call, as done below.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			global::Com.Lansavan.Core.Network.HttpMethod __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Network.HttpMethod> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-			// Deleted only after the call returns, because valueOf still reads the string during
-			// the call.
-			JNIEnv.DeleteLocalRef (native_p0);
-			return __ret;
+			try {
+				global::Com.Lansavan.Core.Network.HttpMethod __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Network.HttpMethod> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				// Deleted only after the call returns, because valueOf still reads the string during
+				// the call.
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		static IntPtr id_valueOf_Ljava_lang_String_;

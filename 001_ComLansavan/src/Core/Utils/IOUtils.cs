@@ -107,9 +107,12 @@ namespace Com.Lansavan.Core.Utils
 			// The name string must stay alive for the whole call, so it is released only after the
 			// call returns.
 			IntPtr name = JNIEnv.NewString (p1);
-			bool result = JNIEnv.CallStaticBooleanMethod (class_ref, id_deleteStorage_Landroid_content_Context_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (name) });
-			JNIEnv.DeleteLocalRef (name);
-			return result;
+			try {
+				bool result = JNIEnv.CallStaticBooleanMethod (class_ref, id_deleteStorage_Landroid_content_Context_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (name) });
+				return result;
+			} finally {
+				JNIEnv.DeleteLocalRef (name);
+			}
 		}
 
 		[Register ("loadStorage", "(Landroid/content/Context;Ljava/lang/Class;Ljava/lang/String;)Ljava/lang/Object;", "")]
@@ -118,12 +121,15 @@ namespace Com.Lansavan.Core.Utils
 			if (id_loadStorage_Landroid_content_Context_Ljava_lang_Class_Ljava_lang_String_ == IntPtr.Zero)
 				id_loadStorage_Landroid_content_Context_Ljava_lang_Class_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "loadStorage", "(Landroid/content/Context;Ljava/lang/Class;Ljava/lang/String;)Ljava/lang/Object;");
 			IntPtr name = JNIEnv.NewString (p2);
-			IntPtr loaded = JNIEnv.CallStaticObjectMethod (class_ref, id_loadStorage_Landroid_content_Context_Ljava_lang_Class_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (p1), new JValue (name) });
-			// The returned object's local reference is adopted by the wrapper. Only the name
-			// string is left to release.
-			global::Java.Lang.Object result = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (loaded, JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (name);
-			return result;
+			try {
+				IntPtr loaded = JNIEnv.CallStaticObjectMethod (class_ref, id_loadStorage_Landroid_content_Context_Ljava_lang_Class_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (p1), new JValue (name) });
+				// The returned object's local reference is adopted by the wrapper. Only the name
+				// string is left to release.
+				global::Java.Lang.Object result = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (loaded, JniHandleOwnership.TransferLocalRef);
+				return result;
+			} finally {
+				JNIEnv.DeleteLocalRef (name);
+			}
 		}
 
 		[Register ("loadString", "(Ljava/io/File;)Ljava/lang/String;", "")]
@@ -142,9 +148,12 @@ namespace Com.Lansavan.Core.Utils
 			if (id_saveStorage_Landroid_content_Context_Ljava_lang_Object_Ljava_lang_String_ == IntPtr.Zero)
 				id_saveStorage_Landroid_content_Context_Ljava_lang_Object_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "saveStorage", "(Landroid/content/Context;Ljava/lang/Object;Ljava/lang/String;)Z");
 			IntPtr name = JNIEnv.NewString (p2);
-			bool result = JNIEnv.CallStaticBooleanMethod (class_ref, id_saveStorage_Landroid_content_Context_Ljava_lang_Object_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (p1), new JValue (name) });
-			JNIEnv.DeleteLocalRef (name);
-			return result;
+			try {
+				bool result = JNIEnv.CallStaticBooleanMethod (class_ref, id_saveStorage_Landroid_content_Context_Ljava_lang_Object_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (p1), new JValue (name) });
+				return result;
+			} finally {
+				JNIEnv.DeleteLocalRef (name);
+			}
 		}
 
 		[Register ("saveString", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", "")]
@@ -156,9 +165,12 @@ namespace Com.Lansavan.Core.Utils
 			// passed through as the caller's reference and is not released here.
 			IntPtr first = JNIEnv.NewString (p1);
 			IntPtr second = JNIEnv.NewString (p2);
-			JNIEnv.CallStaticVoidMethod (class_ref, id_saveString_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (first), new JValue (second) });
-			JNIEnv.DeleteLocalRef (first);
-			JNIEnv.DeleteLocalRef (second);
+			try {
+				JNIEnv.CallStaticVoidMethod (class_ref, id_saveString_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (first), new JValue (second) });
+			} finally {
+				JNIEnv.DeleteLocalRef (first);
+				JNIEnv.DeleteLocalRef (second);
+			}
 		}
 	}
 }

@@ -129,9 +129,12 @@ namespace Com.Lansavan.Core.Data.Consts
 			// The Java string is created before the call and its local reference is deleted after
 			// it.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			global::Com.Lansavan.Core.Data.Consts.EndSessionEvent __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Data.Consts.EndSessionEvent> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (native_p0);
-			return __ret;
+			try {
+				global::Com.Lansavan.Core.Data.Consts.EndSessionEvent __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Data.Consts.EndSessionEvent> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		static IntPtr id_values;

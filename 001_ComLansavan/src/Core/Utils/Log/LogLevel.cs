@@ -121,10 +121,13 @@ namespace Com.Lansavan.Core.Utils.Log
 			// The name must match a constant exactly. A Java enum's valueOf throws for any other
 			// name.
 			IntPtr name = JNIEnv.NewString (p0);
-			IntPtr found = JNIEnv.CallStaticObjectMethod (class_ref, id_valueOf_Ljava_lang_String_, new JValue [] { new JValue (name) });
-			LogLevel result = global::Java.Lang.Object.GetObject<LogLevel> (found, JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (name);
-			return result;
+			try {
+				IntPtr found = JNIEnv.CallStaticObjectMethod (class_ref, id_valueOf_Ljava_lang_String_, new JValue [] { new JValue (name) });
+				LogLevel result = global::Java.Lang.Object.GetObject<LogLevel> (found, JniHandleOwnership.TransferLocalRef);
+				return result;
+			} finally {
+				JNIEnv.DeleteLocalRef (name);
+			}
 		}
 
 		[Register ("values", "()[Lcom/lansavan/core/utils/log/LogLevel;", "")]
