@@ -1,258 +1,41 @@
-using System;
-using System.Runtime.CompilerServices;
 using Android.Runtime;
+using System;
 using System.Collections.Generic;
-using Java.Lang;
 
 namespace Com.Lansavan.Push {
-    /// <summary>
-    /// The managed listener exposed to Java, with one delegate for each callback, raised with the
-    /// owning manager as sender.
-    /// </summary>
-    [Register("mono/com/lansavan/push/PushListenerImplementor")]
-    internal sealed class IPushListenerImplementor : Java.Lang.Object, IPushListener
-    {
-	object sender;
-	public IPushListenerImplementor (object sender) 
-		: base (
-			Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/lansavan/push/PushListenerImplementor", "()V"),
-			Android.Runtime.JniHandleOwnership.TransferLocalRef)
-	{
-		Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
-		// Set only after the Java peer is finished, so a callback raised during construction would
-		// see a null sender.
-		this.sender = sender;
-	}
-
-        public System.EventHandler<FailedToRegisteredForPushNotificationsEventArgs> OnFailedToRegisteredForPushNotificationsHandler;
-        public void OnFailedToRegisteredForPushNotifications (string p0)
-        {
-            // Copied to a local first, so a handler removed on another thread between the check
-            // and the call cannot cause a null call.
-            var __h = OnFailedToRegisteredForPushNotificationsHandler;
-            if (__h != null)
-            	__h (sender, new FailedToRegisteredForPushNotificationsEventArgs (p0));
-        }
-
-        public System.EventHandler<PushNotificationsReceivedEventArgs> OnPushNotificationsReceivedHandler;
-        public void OnPushNotificationsReceived (System.Collections.Generic.IDictionary<string, Java.Lang.Object> p0)
-        {
-            var __h = OnPushNotificationsReceivedHandler;
-            if (__h != null)
-            	__h (sender, new PushNotificationsReceivedEventArgs (p0));
-        }
-
-        public System.EventHandler<RegisteredForPushNotificationsEventArgs> OnRegisteredForPushNotificationsHandler;
-        public void OnRegisteredForPushNotifications (string p0)
-        {
-            var __h = OnRegisteredForPushNotificationsHandler;
-            if (__h != null)
-            	__h (sender, new RegisteredForPushNotificationsEventArgs (p0));
-        }
 
 	/// <summary>
-	/// Removal uses this to decide whether the Java listener can be cleared; any handler left on
-	/// any of the three events keeps it.
+	/// Generated from 'com/lansavan/push/PushListener.java', Java package 'com/lansavan/push'.
+	/// <para>Original class declaration: public interface PushListener</para>
 	/// </summary>
-	internal static bool __IsEmpty (IPushListenerImplementor value)
-	{
-		return value.OnFailedToRegisteredForPushNotificationsHandler == null && value.OnPushNotificationsReceivedHandler == null && value.OnRegisteredForPushNotificationsHandler == null;
-	}
-    }
-}
+	[global::Android.Runtime.RegisterAttribute ("com/lansavan/push/PushListener", "", "Com.Lansavan.Push.IPushListenerInvoker")]
+	public interface IPushListener : IJavaObject {
 
-namespace Com.Lansavan.Push {
-	/// <summary>
-	/// Wraps a listener object made on the Java side so managed code can call it through the
-	/// IPushListener interface.
-	/// </summary>
-	[Register ("com/lansavan/push/PushListener", DoNotGenerateAcw=true)]
-	internal class IPushListenerInvoker : Java.Lang.Object, IPushListener {
+		#region "java method declarations"
 
 		/// <summary>
-		/// Loaded once per process and used only by Validate for the type check.
+		/// The Java name keeps "ToRegistered" as declared. Correcting its spelling here would no
+		/// longer match the Java member.
 		/// </summary>
-		static IntPtr java_class_ref = JNIEnv.FindClass ("com/lansavan/push/PushListener");
+		[global::Android.Runtime.RegisterAttribute ("onFailedToRegisteredForPushNotifications", "(Ljava/lang/String;)V", "GetOnFailedToRegisteredForPushNotifications_Ljava_lang_String_Handler:Com.Lansavan.Push.IPushListenerInvoker, LansaVan.Android")]
+		void OnFailedToRegisteredForPushNotifications (string p0);
 
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
+		/// <summary>
+		/// The Java side passes a java.util.HashMap, which is bound as IDictionary&lt;string,
+		/// Java.Lang.Object&gt;. The values stay Java objects and need converting before use as
+		/// .NET types.
+		/// </summary>
+		[global::Android.Runtime.RegisterAttribute ("onPushNotificationsReceived", "(Ljava/util/HashMap;)V", "GetOnPushNotificationsReceived_Ljava_util_HashMap_Handler:Com.Lansavan.Push.IPushListenerInvoker, LansaVan.Android")]
+		void OnPushNotificationsReceived (IDictionary<string, Java.Lang.Object> p0);
 
-		protected override global::System.Type ThresholdType {
-			get { return typeof (IPushListenerInvoker); }
-		}
+		/// <summary>
+		/// This has the same "(Ljava/lang/String;)V" signature as the failure callback. Only the
+		/// Java names tell the two apart, so they must not be swapped.
+		/// </summary>
+		[global::Android.Runtime.RegisterAttribute ("onRegisteredForPushNotifications", "(Ljava/lang/String;)V", "GetOnRegisteredForPushNotifications_Ljava_lang_String_Handler:Com.Lansavan.Push.IPushListenerInvoker, LansaVan.Android")]
+		void OnRegisteredForPushNotifications (string p0);
 
-		IntPtr class_ref;
+		#endregion
 
-		public static IPushListener GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return Java.Lang.Object.GetObject<IPushListener> (handle, transfer);
-		}
-
-		static IntPtr Validate (IntPtr handle)
-		{
-			// Rejects any handle whose object does not implement the Java PushListener interface
-			// before the base takes it over.
-			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
-				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
-						JNIEnv.GetClassNameFromInstance (handle), "com.lansavan.push.PushListener"));
-			return handle;
-		}
-
-		protected override void Dispose (bool disposing)
-		{
-			// The per-instance class is a global reference and must be freed here, or it lives for
-			// the whole process.
-			if (class_ref != IntPtr.Zero)
-				JNIEnv.DeleteGlobalRef (class_ref);
-			class_ref = IntPtr.Zero;
-			base.Dispose (disposing);
-		}
-
-		public IPushListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
-		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
-			// Method ids are looked up on the object's concrete class, which is held globally
-			// because a local reference would not outlive this call.
-			class_ref = JNIEnv.NewGlobalRef (local_ref);
-			JNIEnv.DeleteLocalRef (local_ref);
-		}
-
-		static Delegate cb_onFailedToRegisteredForPushNotifications_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetOnFailedToRegisteredForPushNotifications_Ljava_lang_String_Handler ()
-		{
-			// The delegate is cached in a static field so the GC cannot collect it while Java
-			// holds the native callback.
-			if (cb_onFailedToRegisteredForPushNotifications_Ljava_lang_String_ == null)
-				cb_onFailedToRegisteredForPushNotifications_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnFailedToRegisteredForPushNotifications_Ljava_lang_String_);
-			return cb_onFailedToRegisteredForPushNotifications_Ljava_lang_String_;
-		}
-
-		static void n_OnFailedToRegisteredForPushNotifications_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			IPushListener __this = GetObject<IPushListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			// DoNotTransfer: Java owns the argument references for the length of the callback.
-			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.OnFailedToRegisteredForPushNotifications (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_onFailedToRegisteredForPushNotifications_Ljava_lang_String_;
-		public unsafe void OnFailedToRegisteredForPushNotifications (string p0)
-		{
-			if (id_onFailedToRegisteredForPushNotifications_Ljava_lang_String_ == IntPtr.Zero)
-				id_onFailedToRegisteredForPushNotifications_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onFailedToRegisteredForPushNotifications", "(Ljava/lang/String;)V");
-			IntPtr native_p0 = JNIEnv.NewString (p0);
-			JNIEnv.CallVoidMethod (Handle, id_onFailedToRegisteredForPushNotifications_Ljava_lang_String_, new JValue (native_p0));
-			JNIEnv.DeleteLocalRef (native_p0);
-		}
-
-		static Delegate cb_onPushNotificationsReceived_Ljava_util_HashMap_;
-#pragma warning disable 0169
-		static Delegate GetOnPushNotificationsReceived_Ljava_util_HashMap_Handler ()
-		{
-			if (cb_onPushNotificationsReceived_Ljava_util_HashMap_ == null)
-				cb_onPushNotificationsReceived_Ljava_util_HashMap_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnPushNotificationsReceived_Ljava_util_HashMap_);
-			return cb_onPushNotificationsReceived_Ljava_util_HashMap_;
-		}
-
-		static void n_OnPushNotificationsReceived_Ljava_util_HashMap_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			IPushListener __this = GetObject<IPushListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			// The map is wrapped over the Java HashMap without copying its entries; the Java side
-			// still owns the handle.
-			System.Collections.Generic.IDictionary<string, Java.Lang.Object> p0 = global::Android.Runtime.JavaDictionary<string, Java.Lang.Object>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.OnPushNotificationsReceived (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_onPushNotificationsReceived_Ljava_util_HashMap_;
-		public unsafe void OnPushNotificationsReceived (System.Collections.Generic.IDictionary<string, Java.Lang.Object> p0)
-		{
-			if (id_onPushNotificationsReceived_Ljava_util_HashMap_ == IntPtr.Zero)
-				id_onPushNotificationsReceived_Ljava_util_HashMap_ = JNIEnv.GetMethodID (class_ref, "onPushNotificationsReceived", "(Ljava/util/HashMap;)V");
-			// Each call converts the dictionary into a new local HashMap, which is deleted once
-			// the call returns.
-			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, Java.Lang.Object>.ToLocalJniHandle (p0);
-			JNIEnv.CallVoidMethod (Handle, id_onPushNotificationsReceived_Ljava_util_HashMap_, new JValue (native_p0));
-			JNIEnv.DeleteLocalRef (native_p0);
-		}
-
-		static Delegate cb_onRegisteredForPushNotifications_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetOnRegisteredForPushNotifications_Ljava_lang_String_Handler ()
-		{
-			if (cb_onRegisteredForPushNotifications_Ljava_lang_String_ == null)
-				cb_onRegisteredForPushNotifications_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnRegisteredForPushNotifications_Ljava_lang_String_);
-			return cb_onRegisteredForPushNotifications_Ljava_lang_String_;
-		}
-
-		static void n_OnRegisteredForPushNotifications_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			IPushListener __this = GetObject<IPushListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.OnRegisteredForPushNotifications (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_onRegisteredForPushNotifications_Ljava_lang_String_;
-		public unsafe void OnRegisteredForPushNotifications (string p0)
-		{
-			if (id_onRegisteredForPushNotifications_Ljava_lang_String_ == IntPtr.Zero)
-				id_onRegisteredForPushNotifications_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onRegisteredForPushNotifications", "(Ljava/lang/String;)V");
-			IntPtr native_p0 = JNIEnv.NewString (p0);
-			JNIEnv.CallVoidMethod (Handle, id_onRegisteredForPushNotifications_Ljava_lang_String_, new JValue (native_p0));
-			JNIEnv.DeleteLocalRef (native_p0);
-		}
-
-	}
-}
-
-namespace Com.Lansavan.Push {
-	/// <summary>
-	/// Event data for a failed registration; P0 is the string sent by the Java side.
-	/// </summary>
-	public class FailedToRegisteredForPushNotificationsEventArgs : global::System.EventArgs {
-		public FailedToRegisteredForPushNotificationsEventArgs (string p0)
-		{
-			this.p0 = p0;
-		}
-
-		string p0;
-		public string P0 {
-			get { return p0; }
-		}
-	}
-
-	/// <summary>
-	/// Event data for an incoming push message; P0 is the payload map with its values still as Java
-	/// objects.
-	/// </summary>
-	public class PushNotificationsReceivedEventArgs : global::System.EventArgs {
-		public PushNotificationsReceivedEventArgs (System.Collections.Generic.IDictionary<string, Java.Lang.Object> p0)
-		{
-			this.p0 = p0;
-		}
-
-		System.Collections.Generic.IDictionary<string, Java.Lang.Object> p0;
-		public System.Collections.Generic.IDictionary<string, Java.Lang.Object> P0 {
-			get { return p0; }
-		}
-	}
-
-	/// <summary>
-	/// Event data for a successful registration; P0 is the string sent by the Java side.
-	/// </summary>
-	public class RegisteredForPushNotificationsEventArgs : global::System.EventArgs {
-		public RegisteredForPushNotificationsEventArgs (string p0)
-		{
-			this.p0 = p0;
-		}
-
-		string p0;
-		public string P0 {
-			get { return p0; }
-		}
 	}
 }
