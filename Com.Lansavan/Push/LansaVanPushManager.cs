@@ -23,19 +23,19 @@ namespace Com.Lansavan.Push {
 			get {
 				if (senderId_jfieldId == IntPtr.Zero)
 					senderId_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "senderId", "Ljava/lang/String;");
-				IntPtr spid_handle = JNIEnv.GetStaticObjectField (class_ref, senderId_jfieldId);
+				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, senderId_jfieldId);
 				// TransferLocalRef lets GetString release the local reference to the Java string,
 				// so none leaks per read.
-				return JNIEnv.GetString (spid_handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (senderId_jfieldId == IntPtr.Zero)
 					senderId_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "senderId", "Ljava/lang/String;");
 				// The new Java string is only a local reference; it is deleted once stored, and
 				// the static field keeps its own reference.
-				IntPtr spid_handle = JNIEnv.NewString (value);
-				JNIEnv.SetStaticField (class_ref, senderId_jfieldId, spid_handle);
-				JNIEnv.DeleteLocalRef (spid_handle);
+				IntPtr native_value = JNIEnv.NewString (value);
+				JNIEnv.SetStaticField (class_ref, senderId_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 

@@ -18,17 +18,17 @@ namespace Com.Lansavan.Push.Logic {
 			get {
 				if (TAG_jfieldId == IntPtr.Zero)
 					TAG_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "TAG", "Ljava/lang/String;");
-				IntPtr spid_handle = JNIEnv.GetStaticObjectField (class_ref, TAG_jfieldId);
+				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, TAG_jfieldId);
 				// Reads the Java static field every time, so a change made by Java code shows here
 				// at once.
-				return JNIEnv.GetString (spid_handle, Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (__ret, Android.Runtime.JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (TAG_jfieldId == IntPtr.Zero)
 					TAG_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "TAG", "Ljava/lang/String;");
-				IntPtr spid_handle = JNIEnv.NewString (value);
-				JNIEnv.SetStaticField (class_ref, TAG_jfieldId, spid_handle);
-				JNIEnv.DeleteLocalRef (spid_handle);
+				IntPtr native_value = JNIEnv.NewString (value);
+				JNIEnv.SetStaticField (class_ref, TAG_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 
