@@ -25,9 +25,6 @@ namespace PersonalNefroCalc.Droid
 
 	public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsApplicationActivity
 	{
-		static UnhandledExceptionEventHandler dummy1;
-		static EventHandler<global::Android.Runtime.RaiseThrowableEventArgs> dummy2;
-
 		protected override void OnCreate(Bundle bundle)
 		{
 			// Both handlers only log the exception; they do not stop the process from ending.
@@ -43,7 +40,7 @@ namespace PersonalNefroCalc.Droid
 			// Analytics is started after base.OnCreate but before Forms and the app load, so
 			// events raised during startup can be sent.
 			LansaVan.Init(Android.App.Application.Context, "YOUR_LANSAVAN_APP_ID", "YOUR_LANSAVAN_SECRET");
-			Thread.DefaultUncaughtExceptionHandler = new Dummy { Default = Thread.DefaultUncaughtExceptionHandler };
+			Thread.DefaultUncaughtExceptionHandler = new UncaughtExceptionLogger { Default = Thread.DefaultUncaughtExceptionHandler };
 			global::Xamarin.Forms.Forms.Init(this, bundle);
 
 			// Zero means the platform has no such dimension, and the stored height is then left
@@ -94,7 +91,7 @@ namespace PersonalNefroCalc.Droid
 			}
 		}
 
-		private class Dummy : Java.Lang.Object, Thread.IUncaughtExceptionHandler {
+		private class UncaughtExceptionLogger : Java.Lang.Object, Thread.IUncaughtExceptionHandler {
 			// The platform's handler, which ends the process, still runs after the log line.
 			public Thread.IUncaughtExceptionHandler Default;
 

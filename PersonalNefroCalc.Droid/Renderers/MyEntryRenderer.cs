@@ -17,8 +17,8 @@ namespace PersonalNefroCalc.Droid.Renderers
 			if (e.OldElement == null)
 			{
 				// The cast assumes only MyEntry uses this renderer; another Entry type would make
-				// ms null.
-				var ms = e.NewElement as MyEntry;
+				// entry null.
+				var entry = e.NewElement as MyEntry;
 
 				var edit = Control;
 				edit.SetBackgroundDrawable (new RectDrawable ());
@@ -28,7 +28,7 @@ namespace PersonalNefroCalc.Droid.Renderers
 
 				// Clearing the key listener blocks typing while the field can still show and
 				// select text.
-				if (ms.IsReadOnly)
+				if (entry.IsReadOnly)
 					edit.KeyListener = null;
 			}
 		}

@@ -64,8 +64,8 @@ namespace PersonalNefroCalc.Droid.Renderers
 		{
 			// Pages live inside the swipe view's first child, so clearing that child drops old
 			// news before the list is rebuilt.
-			ViewGroup _gallerySlide = (ViewGroup)_swipeView.GetChildAt (0);
-			_gallerySlide.RemoveAllViews ();
+			ViewGroup gallerySlide = (ViewGroup)_swipeView.GetChildAt (0);
+			gallerySlide.RemoveAllViews ();
 
 			foreach (NewsItem item in _newsControl.NewsItems) {
 				_AddNewsItem (item);
@@ -81,8 +81,7 @@ namespace PersonalNefroCalc.Droid.Renderers
 				Orientation = Orientation.Vertical
 			};
 			TextView date = new TextView (Context) {Text = item.PublishData.ToString ("dd.MM.yyyy")};
-			var title = item.Title;
-			TextView body = new TextView (Context) {Text = title};
+			TextView body = new TextView (Context) {Text = item.Title};
 			body.SetPadding (0, 0, 0, 3);
 			textView_wrapper.AddView (date);
 			textView_wrapper.AddView (body);

@@ -25,12 +25,12 @@ namespace PersonalNefroCalc.Droid.Renderers
 			// rounded stroke is not clipped at the edges.
 			float w = rx + paint.StrokeWidth;
 
-			Paint w2 = new Paint ();
-			w2.Color = Android.Graphics.Color.White;
-			w2.SetStyle (Paint.Style.Fill);
+			Paint fill = new Paint ();
+			fill.Color = Android.Graphics.Color.White;
+			fill.SetStyle (Paint.Style.Fill);
 
 			// A white fill covers the whole bounds first, then the grey outline is drawn on top.
-			canvas.DrawRect (0, 0, canvas.Width, canvas.Height, w2);
+			canvas.DrawRect (0, 0, canvas.Width, canvas.Height, fill);
 
 			canvas.DrawRoundRect (new RectF(w, w, canvas.Width - w, canvas.Height - w), rx, rx, paint);
 		}

@@ -51,7 +51,7 @@ namespace PersonalNefroCalc.Droid.Renderers
 				_element.IsToggled = !_element.IsToggled;
 				// The target side follows the new IsToggled, so a second tap during the animation
 				// still sends the knob to the side of the state.
-				var x = _element.IsToggled ? _width : (float)_offsetX;
+				var x = _element.IsToggled ? _width : _offsetX;
 				var trans = PropertyValuesHolder.OfFloat ("TranslationX", x);
 				var animator = ObjectAnimator.OfPropertyValuesHolder (_triggerHead, trans);
 				animator.SetDuration (100);

@@ -28,9 +28,7 @@ namespace PersonalNefroCalc.Droid.Utils
             // GetRealMetrics and GetRealSize cover the whole physical display.
             wm.DefaultDisplay.GetMetrics(_metrics);
             wm.DefaultDisplay.GetRealMetrics(_realMetrics);
-            var size = new Point();
             _realSize = new Point();
-            wm.DefaultDisplay.GetSize(size);
             wm.DefaultDisplay.GetRealSize(_realSize);
         }
         /// <summary>

@@ -15,8 +15,6 @@ namespace PersonalNefroCalc.Droid.Utils {
         public string CurrentLocale {
             get {
                 var locale = Locale.Default;
-                locale.Language.Replace("_", "-");
-              
                 // Java locales use underscores, as in en_US; replacing them gives the en-US form
                 // CultureInfo accepts.
                 var langCode = locale.ToString().Replace("_", "-");

@@ -187,11 +187,6 @@ namespace Java.Util
 			get { return new Locale(System.Globalization.CultureInfo.CurrentCulture); }
 		}
 
-		public string Language
-		{
-			get { return _culture.TwoLetterISOLanguageName; }
-		}
-
 		public override string ToString()
 		{
 			return _culture.Name.Replace('-', '_');

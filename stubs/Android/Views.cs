@@ -81,12 +81,6 @@ namespace Android.Views
 			outMetrics.HeightPixels = Height;
 		}
 
-		public void GetSize(Graphics.Point outSize)
-		{
-			outSize.X = Width;
-			outSize.Y = Height;
-		}
-
 		public void GetRealSize(Graphics.Point outSize)
 		{
 			outSize.X = Width;
