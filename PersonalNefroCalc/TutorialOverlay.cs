@@ -42,7 +42,7 @@ namespace PersonalNefroCalc
 
 			string tip = null;
 			if (page is MainPage)
-				tip = ((MainPage) page).IsNewsVisible ? LocalizedResources.Tutotial_MainPage1_news : LocalizedResources.Tutotial_MainPage1_nonews;
+				tip = ((MainPage) page).IsNewsVisible ? LocalizedResources.Tutorial_MainPage1_news : LocalizedResources.Tutorial_MainPage1_nonews;
 			else if (page is MdrdPage)
 				tip = LocalizedResources.Tutorial_MdrdPage;
 			if (tip == null)

@@ -97,135 +97,135 @@ namespace PersonalNefroCalc.Lang {
         /// <summary>
         ///   Looks up a localized string similar to Age:.
         /// </summary>
-        internal static string BasFromulaPage_AGE {
+        internal static string BaseFormulaPage_AGE {
             get {
-                return ResourceManager.GetString("BasFromulaPage_AGE", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_AGE", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Remember to fill in the level of creatinine.
         /// </summary>
-        internal static string BasFromulaPage_AlertCrea {
+        internal static string BaseFormulaPage_AlertCrea {
             get {
-                return ResourceManager.GetString("BasFromulaPage_AlertCrea", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_AlertCrea", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Please select race and gender and indicate age. Thank you!.
         /// </summary>
-        internal static string BasFromulaPage_AlertText {
+        internal static string BaseFormulaPage_AlertText {
             get {
-                return ResourceManager.GetString("BasFromulaPage_AlertText", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_AlertText", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Error!.
         /// </summary>
-        internal static string BasFromulaPage_AlertTitle {
+        internal static string BaseFormulaPage_AlertTitle {
             get {
-                return ResourceManager.GetString("BasFromulaPage_AlertTitle", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_AlertTitle", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Calculate.
         /// </summary>
-        internal static string BasFromulaPage_ButtonCalculate {
+        internal static string BaseFormulaPage_ButtonCalculate {
             get {
-                return ResourceManager.GetString("BasFromulaPage_ButtonCalculate", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_ButtonCalculate", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Close.
         /// </summary>
-        internal static string BasFromulaPage_Close {
+        internal static string BaseFormulaPage_Close {
             get {
-                return ResourceManager.GetString("BasFromulaPage_Close", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_Close", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Level of Creatinine:.
         /// </summary>
-        internal static string BasFromulaPage_CREA {
+        internal static string BaseFormulaPage_CREA {
             get {
-                return ResourceManager.GetString("BasFromulaPage_CREA", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_CREA", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Indicate age:.
         /// </summary>
-        internal static string BasFromulaPage_InputAge {
+        internal static string BaseFormulaPage_InputAge {
             get {
-                return ResourceManager.GetString("BasFromulaPage_InputAge", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_InputAge", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Indicate the level of creatinine:.
         /// </summary>
-        internal static string BasFromulaPage_InputLevelOfCreatinine {
+        internal static string BaseFormulaPage_InputLevelOfCreatinine {
             get {
-                return ResourceManager.GetString("BasFromulaPage_InputLevelOfCreatinine", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_InputLevelOfCreatinine", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Press the &quot;Calculate&quot; button to get the result!.
         /// </summary>
-        internal static string BasFromulaPage_PressTheCALCULATEButton {
+        internal static string BaseFormulaPage_PressTheCALCULATEButton {
             get {
-                return ResourceManager.GetString("BasFromulaPage_PressTheCALCULATEButton", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_PressTheCALCULATEButton", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Result.
         /// </summary>
-        internal static string BasFromulaPage_Result {
+        internal static string BaseFormulaPage_Result {
             get {
-                return ResourceManager.GetString("BasFromulaPage_Result", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_Result", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to RESULT:.
         /// </summary>
-        internal static string BasFromulaPage_RESULTPrompt {
+        internal static string BaseFormulaPage_RESULTPrompt {
             get {
-                return ResourceManager.GetString("BasFromulaPage_RESULTPrompt", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_RESULTPrompt", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Specify gender:.
         /// </summary>
-        internal static string BasFromulaPage_SpecifyGender {
+        internal static string BaseFormulaPage_SpecifyGender {
             get {
-                return ResourceManager.GetString("BasFromulaPage_SpecifyGender", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_SpecifyGender", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Specify race:.
         /// </summary>
-        internal static string BasFromulaPage_SpecifyRace {
+        internal static string BaseFormulaPage_SpecifyRace {
             get {
-                return ResourceManager.GetString("BasFromulaPage_SpecifyRace", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_SpecifyRace", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to YEARS OLD.
         /// </summary>
-        internal static string BasFromulaPage_YearsOld {
+        internal static string BaseFormulaPage_YearsOld {
             get {
-                return ResourceManager.GetString("BasFromulaPage_YearsOld", resourceCulture);
+                return ResourceManager.GetString("BaseFormulaPage_YearsOld", resourceCulture);
             }
         }
         
@@ -520,18 +520,18 @@ namespace PersonalNefroCalc.Lang {
         ///
         ///Good luck with using the app.
         /// </summary>
-        internal static string Tutotial_MainPage1_news {
+        internal static string Tutorial_MainPage1_news {
             get {
-                return ResourceManager.GetString("Tutotial_MainPage1_news", resourceCulture);
+                return ResourceManager.GetString("Tutorial_MainPage1_news", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Good luck with using the app.
         /// </summary>
-        internal static string Tutotial_MainPage1_nonews {
+        internal static string Tutorial_MainPage1_nonews {
             get {
-                return ResourceManager.GetString("Tutotial_MainPage1_nonews", resourceCulture);
+                return ResourceManager.GetString("Tutorial_MainPage1_nonews", resourceCulture);
             }
         }
     }

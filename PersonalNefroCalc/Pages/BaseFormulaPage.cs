@@ -47,7 +47,7 @@ namespace PersonalNefroCalc.Pages
             var marginX = Device.OnPlatform(51, 71, 71);
             var gender = new Label()
             {
-                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_SpecifyGender,
+                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_SpecifyGender,
                 TextColor = Color.Black,
                 FontFamily = App.Globals.FontTitle.FontFamily,
                 FontSize = App.Globals.FontTitle.FontSize,
@@ -78,7 +78,7 @@ namespace PersonalNefroCalc.Pages
             {
                 var race = new Label()
                 {
-                    Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_SpecifyRace,
+                    Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_SpecifyRace,
                     TextColor = Color.Black,
                     FontFamily = App.Globals.FontTitle.FontFamily,
                     FontSize = App.Globals.FontTitle.FontSize,
@@ -101,7 +101,7 @@ namespace PersonalNefroCalc.Pages
 
             var age = new Label()
             {
-                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_InputAge,
+                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_InputAge,
                 TextColor = Color.Black,
                 FontFamily = App.Globals.FontTitle.FontFamily,
                 FontSize = App.Globals.FontTitle.FontSize,
@@ -109,7 +109,7 @@ namespace PersonalNefroCalc.Pages
             };
             var cau = new Label()
             {
-                Text = PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_YearsOld,
+                Text = PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_YearsOld,
                 TextColor = Color.Black,
                 FontFamily = App.Globals.FontTitle.FontFamily,
                 FontSize = App.Globals.FontTitle.FontSize
@@ -118,7 +118,7 @@ namespace PersonalNefroCalc.Pages
             var imageAge = new MyImage() { Source = "sign_age" };
             var textAge = new MyEntry()
             {
-                Placeholder = PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_AGE,
+                Placeholder = PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_AGE,
                 Keyboard = Keyboard.Numeric,
                 TextColor = Color.Black,
                 TextHorizontalAlign = Controls.TextHorizontalAlign.Center,
@@ -134,7 +134,7 @@ namespace PersonalNefroCalc.Pages
 
             var creatinine = new Label()
             {
-                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_InputLevelOfCreatinine,
+                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_InputLevelOfCreatinine,
                 TextColor = Color.Black,
                 FontFamily = App.Globals.FontTitle.FontFamily,
                 FontSize = App.Globals.FontTitle.FontSize,
@@ -157,7 +157,7 @@ namespace PersonalNefroCalc.Pages
             var imageCreatinine = new MyImage() { Source = "sign_creatinine" };
             var textCreatinine = new MyEntry()
             {
-                Placeholder = PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_CREA,
+                Placeholder = PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_CREA,
                 Keyboard = Keyboard.Numeric,
                 TextColor = Color.Black,
                 TextHorizontalAlign = Controls.TextHorizontalAlign.Center,
@@ -179,21 +179,21 @@ namespace PersonalNefroCalc.Pages
 
             var result = new Label()
             {
-                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_PressTheCALCULATEButton,
+                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_PressTheCALCULATEButton,
                 TextColor = Color.Black,
                 FontFamily = App.Globals.FontTitle.FontFamily,
                 FontSize = App.Globals.FontTitle.FontSize,
                 FontAttributes = FontAttributes.Bold,
             };
 
-            var calcButton = new ResponsiveButton(PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_ButtonCalculate);
+            var calcButton = new ResponsiveButton(PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_ButtonCalculate);
 
             relative.AddChildToBottom(result, imageCreatinine, 18, 24, 630, 0);
             relative.AddChildToBottom(calcButton, result, 4, 7, 612, 93);
 
             var resultLabel = new Label()
             {
-                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_Result,
+                Text = counter++ + PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_Result,
                 TextColor = Color.Black,
                 FontFamily = App.Globals.FontTitle.FontFamily,
                 FontSize = App.Globals.FontTitle.FontSize,
@@ -211,7 +211,7 @@ namespace PersonalNefroCalc.Pages
 
             var textResult = new MyEntry()
             {
-                Placeholder = PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_RESULTPrompt,
+                Placeholder = PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_RESULTPrompt,
                 Keyboard = Keyboard.Default,
                 TextColor = Color.Black,
                 TextHorizontalAlign = Controls.TextHorizontalAlign.Center,
@@ -284,7 +284,7 @@ namespace PersonalNefroCalc.Pages
                     // with an alert, and no result is shown.
                     if (string.IsNullOrEmpty(textCreatinine.Text) || string.IsNullOrEmpty(textAge.Text))
                     {
-                        await DisplayAlert(PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_AlertTitle, PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_AlertText, PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_Close);
+                        await DisplayAlert(PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_AlertTitle, PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_AlertText, PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_Close);
                         return;
                     }
 
@@ -295,7 +295,7 @@ namespace PersonalNefroCalc.Pages
                     }
                     catch
                     {
-                        DisplayAlert(PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_AlertTitle, PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_AlertCrea, PersonalNefroCalc.Lang.LocalizedResources.BasFromulaPage_Close);
+                        DisplayAlert(PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_AlertTitle, PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_AlertCrea, PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_Close);
                         return;
                     }
 
