@@ -196,7 +196,7 @@ namespace PersonalNefroCalc
 
 		static App ()
 		{
-			Globals = new Globals (); ;
+			Globals = new Globals ();
 			TutorialControl = new TutorialOverlay();
 		}
 

@@ -68,7 +68,7 @@ namespace PersonalNefroCalc.Data
             return savedNews;
         }
 
-        public async Task<IEnumerable<NewsItem>> DownloadAndSaveNewsSync()
+        public async Task<IEnumerable<NewsItem>> DownloadAndSaveNewsAsync()
         {
             try
             {

@@ -107,7 +107,7 @@ namespace PersonalNefroCalc.Pages
                 FontSize = App.Globals.FontTitle.FontSize,
                 FontAttributes = FontAttributes.Bold
             };
-            var cau = new Label()
+            var yearsOld = new Label()
             {
                 Text = PersonalNefroCalc.Lang.LocalizedResources.BaseFormulaPage_YearsOld,
                 TextColor = Color.Black,
@@ -130,7 +130,7 @@ namespace PersonalNefroCalc.Pages
             // Vertically centres the 31-unit-high label on the entry: y + (entryHeight - 31) / 2.
             // Max(0, ...) keeps the label from rising above the entry when the entry is shorter
             // than 31.
-            relative.Children.Add(cau, Constraint.Constant(492 * App.Globals.ScaleDpiX), Constraint.RelativeToView(textAge, (l, v) => v.Y + Math.Max(0,v.Height - 31 * App.Globals.ScaleDpiX) / 2), Constraint.Constant(109 * App.Globals.ScaleDpiX), Constraint.Constant(31 * App.Globals.ScaleDpiX));
+            relative.Children.Add(yearsOld, Constraint.Constant(492 * App.Globals.ScaleDpiX), Constraint.RelativeToView(textAge, (l, v) => v.Y + Math.Max(0,v.Height - 31 * App.Globals.ScaleDpiX) / 2), Constraint.Constant(109 * App.Globals.ScaleDpiX), Constraint.Constant(31 * App.Globals.ScaleDpiX));
 
             var creatinine = new Label()
             {
@@ -162,7 +162,7 @@ namespace PersonalNefroCalc.Pages
                 TextColor = Color.Black,
                 TextHorizontalAlign = Controls.TextHorizontalAlign.Center,
             };
-            var checkCreatinineCheck = new StateButton()
+            var switchCreatinineUnit = new StateButton()
             {
             };
             relative.AddChildToBottom(creatinine, imageAge, 18, 22, 0, 0);
@@ -171,10 +171,10 @@ namespace PersonalNefroCalc.Pages
             relative.Children.Add(mmol, Constraint.Constant(345 * App.Globals.ScaleDpiX), Constraint.RelativeToView(textCreatinine, (l, v) => v.Y + Math.Max(0,v.Height - 31 * App.Globals.ScaleDpiX) / 2), Constraint.Constant(86 * App.Globals.ScaleDpiX), Constraint.Constant(31 * App.Globals.ScaleDpiX));
             // Same centring for the 52-unit-high unit switch, placed 10 units right of the mmol/l
             // label.
-            relative.Children.Add(checkCreatinineCheck, Constraint.RelativeToView(mmol, (l, v) => v.X + v.Width + 10 * App.Globals.ScaleDpiX), Constraint.RelativeToView(textCreatinine, (l, v) => v.Y + Math.Max(0,v.Height - 52 * App.Globals.ScaleDpiX) / 2), Constraint.Constant(80 * App.Globals.ScaleDpiX), Constraint.Constant(52 * App.Globals.ScaleDpiX));
+            relative.Children.Add(switchCreatinineUnit, Constraint.RelativeToView(mmol, (l, v) => v.X + v.Width + 10 * App.Globals.ScaleDpiX), Constraint.RelativeToView(textCreatinine, (l, v) => v.Y + Math.Max(0,v.Height - 52 * App.Globals.ScaleDpiX) / 2), Constraint.Constant(80 * App.Globals.ScaleDpiX), Constraint.Constant(52 * App.Globals.ScaleDpiX));
             // The mg/dL label follows the switch and shares the mmol/l label's y, so the two units
             // stay level.
-            relative.Children.Add(mg, Constraint.RelativeToView(checkCreatinineCheck, (l, v) => v.X + v.Width + 10 * App.Globals.ScaleDpiX), Constraint.RelativeToView(mmol, (l, v) => v.Y), Constraint.Constant(86 * App.Globals.ScaleDpiX));
+            relative.Children.Add(mg, Constraint.RelativeToView(switchCreatinineUnit, (l, v) => v.X + v.Width + 10 * App.Globals.ScaleDpiX), Constraint.RelativeToView(mmol, (l, v) => v.Y), Constraint.Constant(86 * App.Globals.ScaleDpiX));
 
 
             var result = new Label()
@@ -200,7 +200,7 @@ namespace PersonalNefroCalc.Pages
                 FontAttributes = FontAttributes.Bold,
             };
 
-            var labelredResultLabel = new Label()
+            var formulaResultLabel = new Label()
             {
                 TextColor = Color.FromHex("2b67ad"),
                 FontFamily = App.Globals.FontTitle.FontFamily,
@@ -226,11 +226,11 @@ namespace PersonalNefroCalc.Pages
                 FontFamily = App.Globals.FontTitle.FontFamily,
                 FontSize = App.Globals.FontTitle.FontSize
             };
-            var imageresult = new MyImage() { Source = "color_bar" };
+            var imageColorBar = new MyImage() { Source = "color_bar" };
             var imageAnchor = new MyImage() { Source = "anchor" };
 
             relative.AddChildToBottom(resultLabel, calcButton, 18, 2, 500, 0);
-            relative.AddChildToBottom(labelredResultLabel, resultLabel, 66, 18, 63, 0);
+            relative.AddChildToBottom(formulaResultLabel, resultLabel, 66, 18, 63, 0);
             relative.AddChildToBottom(textResult, resultLabel, 171, 9, 286, marginX);
             relative.AddChildToBottom(mlmin, resultLabel, 505, 18, 100, 0);
             var anchorWidth = 49;
@@ -238,16 +238,16 @@ namespace PersonalNefroCalc.Pages
             // used when ScaleY is not greater than ScaleX.
             if (App.Globals.ScaleY > App.Globals.ScaleX)
             {
-                relative.AddChildToBottom(imageresult, textResult, 30, 62, 576, 0);
+                relative.AddChildToBottom(imageColorBar, textResult, 30, 62, 576, 0);
             }
             else
             {
-                relative.AddChildToBottom(imageresult, textResult, 30, 62, 576, 19);
+                relative.AddChildToBottom(imageColorBar, textResult, 30, 62, 576, 19);
             }
             // 49 / 2 is integer division, giving 24, so the anchor starts at x = 6. That puts its
             // centre on the bar's left edge at x = 30, which is where Ratio 0 points. The negative
             // -48 spacing pulls the anchor up so it overlaps the bar.
-            relative.AddChildToBottom(imageAnchor, imageresult, 30 - anchorWidth / 2, -48, anchorWidth, 0);
+            relative.AddChildToBottom(imageAnchor, imageColorBar, 30 - anchorWidth / 2, -48, anchorWidth, 0);
 
             onGenderChange = (isMale) =>
                 {
@@ -306,7 +306,7 @@ namespace PersonalNefroCalc.Pages
                         IsMale = toggleGenderMale.IsVisible,
                         Creatinine = creatinineValue,
                         Age = (int)Convert.ToDouble(textAge.Text),
-                        IsCreatinineMMOL = !checkCreatinineCheck.IsToggled
+                        IsCreatinineMMOL = !switchCreatinineUnit.IsToggled
                     };
                     var output = App.Globals.Engine.CalcFormula(input);
                     // "n2" gives two decimals with group separators, for example 1234.5 becomes

@@ -40,7 +40,7 @@ namespace PersonalNefroCalc.Pages
 		/// Same as AddChildToBottom, except width and height are passed through as given, without
 		/// ScaleDpiX.
 		/// </summary>
-		public void AddChildToBottom1(View view, View relativeTo, double x, double dh, double width = 0, double height = 0)
+		public void AddChildToBottomUnscaled(View view, View relativeTo, double x, double dh, double width = 0, double height = 0)
 		{
 			Children.Add(view,
 				x == 0 ? null : Constraint.Constant(x * App.Globals.ScaleDpiX),

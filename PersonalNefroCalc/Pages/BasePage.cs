@@ -164,21 +164,21 @@ namespace PersonalNefroCalc.Pages
 
 		IEnumerable<View> GetViews (View view)
 		{
-			var fwd = new List<View> ();
+			var views = new List<View> ();
 			var layout = view as Layout<View>;
 			var sv = view as ScrollView;
 			if (layout != null) {
 				foreach (var child in layout.Children) {
-					fwd.AddRange (GetViews (child));
+					views.AddRange (GetViews (child));
 				}
 			} else if (sv != null) {
 				// A ScrollView is not a Layout<View>, so its single Content is followed
 				// separately.
-				fwd.AddRange (GetViews (sv.Content));
+				views.AddRange (GetViews (sv.Content));
 			} else {
-				fwd.Add (view);
+				views.Add (view);
 			}
-			return fwd;
+			return views;
 		}
 
 		protected virtual void InitInternal (ScrollView scrollView)

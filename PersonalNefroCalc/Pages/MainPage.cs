@@ -18,17 +18,17 @@ namespace PersonalNefroCalc.Pages
 		protected override void InitInternal(PreciseLayout rl)
 		{
 			// Height of the button block, tied to the logo width in source units.
-			var bw = 659 * App.Globals.ScaleX; // по логотипу
+			var buttonsHeight = 659 * App.Globals.ScaleX; // по логотипу
 			// The buttons are anchored to the bottom of the screen, above the status bar.
-			var buttonsY = App.Globals.DisplayHeight - bw - Globals.StatusBarHeight;
-			var hh = 203 * App.Globals.ScaleX;
-			var hh1 = buttonsY - hh - 5;
+			var buttonsY = App.Globals.DisplayHeight - buttonsHeight - Globals.StatusBarHeight;
+			var headerHeight = 203 * App.Globals.ScaleX;
+			var newsHeight = buttonsY - headerHeight - 5;
 			// News is shown only if more than 120 units are free between the header and the
 			// buttons.
-			if (hh1 > 120)
+			if (newsHeight > 120)
 			{
 				IsNewsVisible = true;
-				_ShowNews(rl, hh, buttonsY);
+				_ShowNews(rl, headerHeight, buttonsY);
 			}
 
 			// Rows are 164 source units apart with buttons 159 high, leaving a gap of 5.
@@ -64,21 +64,21 @@ namespace PersonalNefroCalc.Pages
 		/// Saved news is shown first; a download happens only when online and the data layer asks
 		/// for it.
 		/// </summary>
-		private async void _ShowNews(PreciseLayout rl, double hh, double buttonsY)
+		private async void _ShowNews(PreciseLayout rl, double headerHeight, double buttonsY)
 		{
 			var newsControl = new NewsControl();
 			var activityIndicator = new ActivityIndicator();
-			rl.AddChild(newsControl, 4, hh, 632, buttonsY - hh - 5);
+			rl.AddChild(newsControl, 4, headerHeight, 632, buttonsY - headerHeight - 5);
 			newsControl.SetNews(App.Globals.Data.GetSavedNews());
 
 			if (App.Globals.SystemInfo.IsInternetConnected && App.Globals.Data.ShouldDownloadNews)
 			{
 				// Overlay covering the news area while it downloads; removed once the result is
 				// set.
-				rl.AddChild(activityIndicator, 4, hh - 5, 632, buttonsY - hh);
+				rl.AddChild(activityIndicator, 4, headerHeight - 5, 632, buttonsY - headerHeight);
 				activityIndicator.BackgroundColor = Color.FromHex("CCCCCCCC");
 				activityIndicator.IsRunning = true;
-				var news = await App.Globals.Data.DownloadAndSaveNewsSync();
+				var news = await App.Globals.Data.DownloadAndSaveNewsAsync();
 				newsControl.SetNews(news);
 				rl.Children.Remove(activityIndicator);
 			}
