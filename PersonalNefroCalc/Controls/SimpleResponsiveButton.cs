@@ -7,7 +7,7 @@ namespace PersonalNefroCalc.Controls
     {
         #region Constructors
 
-        public SimpleResponsiveButton(String source, String dummy = null): base(source)
+        public SimpleResponsiveButton(String source): base(source)
         {
             TouchDown += (s, e) =>
             {
