@@ -108,8 +108,7 @@ namespace Com.Lansavan.Cheat.Consts {
             // out of CallStaticObjectMethod, and the local string below is still deleted.
             IntPtr native_p0 = JNIEnv.NewString (p0);
             try {
-                global::Com.Lansavan.Cheat.Consts.TimeStatus __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Cheat.Consts.TimeStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-                return __ret;
+                return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Cheat.Consts.TimeStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
             } finally {
                 JNIEnv.DeleteLocalRef (native_p0);
             }

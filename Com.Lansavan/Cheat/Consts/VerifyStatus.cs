@@ -130,8 +130,7 @@ namespace Com.Lansavan.Cheat.Consts {
             // NullPointerException for it.
             IntPtr native_p0 = JNIEnv.NewString (p0);
             try {
-                global::Com.Lansavan.Cheat.Consts.VerifyStatus __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Cheat.Consts.VerifyStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-                return __ret;
+                return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Cheat.Consts.VerifyStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
             } finally {
                 JNIEnv.DeleteLocalRef (native_p0);
             }

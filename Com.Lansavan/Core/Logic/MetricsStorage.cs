@@ -162,8 +162,7 @@ namespace Com.Lansavan.Core.Logic
 			// caller frees them when the call returns, so the wrapper must not.
 			global::Com.Lansavan.Core.Logic.MetricsStorage __this = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Logic.MetricsStorage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Lansavan.Core.Data.Metrics.Metric p1 = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Data.Metrics.Metric> (native_p1, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.AddMetric (p0, p1);
-			return __ret;
+			return __this.AddMetric (p0, p1);
 		}
 #pragma warning restore 0169
 
@@ -269,8 +268,7 @@ namespace Com.Lansavan.Core.Logic
 		{
 			global::Com.Lansavan.Core.Logic.MetricsStorage __this = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Logic.MetricsStorage> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.IsMetricExist (p0);
-			return __ret;
+			return __this.IsMetricExist (p0);
 		}
 #pragma warning restore 0169
 

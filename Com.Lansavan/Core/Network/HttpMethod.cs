@@ -249,8 +249,7 @@ namespace Com.Lansavan.Core.Network {
 			// after the call, as done below.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
-				global::Com.Lansavan.Core.Network.HttpMethod __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Network.HttpMethod> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Network.HttpMethod> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Deleted only after the call returns, because valueOf still reads the string during
 				// the call.

@@ -108,8 +108,7 @@ namespace Com.Lansavan.Core.Utils
 			// call returns.
 			IntPtr name = JNIEnv.NewString (p1);
 			try {
-				bool result = JNIEnv.CallStaticBooleanMethod (class_ref, id_deleteStorage_Landroid_content_Context_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (name) });
-				return result;
+				return JNIEnv.CallStaticBooleanMethod (class_ref, id_deleteStorage_Landroid_content_Context_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (name) });
 			} finally {
 				JNIEnv.DeleteLocalRef (name);
 			}
@@ -125,8 +124,7 @@ namespace Com.Lansavan.Core.Utils
 				IntPtr loaded = JNIEnv.CallStaticObjectMethod (class_ref, id_loadStorage_Landroid_content_Context_Ljava_lang_Class_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (p1), new JValue (name) });
 				// The returned object's local reference is adopted by the wrapper. Only the name
 				// string is left to release.
-				global::Java.Lang.Object result = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (loaded, JniHandleOwnership.TransferLocalRef);
-				return result;
+				return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (loaded, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (name);
 			}
@@ -149,8 +147,7 @@ namespace Com.Lansavan.Core.Utils
 				id_saveStorage_Landroid_content_Context_Ljava_lang_Object_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "saveStorage", "(Landroid/content/Context;Ljava/lang/Object;Ljava/lang/String;)Z");
 			IntPtr name = JNIEnv.NewString (p2);
 			try {
-				bool result = JNIEnv.CallStaticBooleanMethod (class_ref, id_saveStorage_Landroid_content_Context_Ljava_lang_Object_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (p1), new JValue (name) });
-				return result;
+				return JNIEnv.CallStaticBooleanMethod (class_ref, id_saveStorage_Landroid_content_Context_Ljava_lang_Object_Ljava_lang_String_, new JValue [] { new JValue (p0), new JValue (p1), new JValue (name) });
 			} finally {
 				JNIEnv.DeleteLocalRef (name);
 			}

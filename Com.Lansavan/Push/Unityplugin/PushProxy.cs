@@ -37,8 +37,7 @@ namespace Com.Lansavan.Push.Unityplugin {
 				id_connect_Landroid_content_Intent_ = JNIEnv.GetStaticMethodID (class_ref, "connect", "(Landroid/content/Intent;)Lcom/lansavan/push/unityplugin/PushProxy;");
 			// TransferLocalRef hands the returned local reference to the wrapper; a null return
 			// gives a null PushProxy.
-			PushProxy __ret = Java.Lang.Object.GetObject<PushProxy> (JNIEnv.CallStaticObjectMethod (class_ref, id_connect_Landroid_content_Intent_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return Java.Lang.Object.GetObject<PushProxy> (JNIEnv.CallStaticObjectMethod (class_ref, id_connect_Landroid_content_Intent_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_setListenerName_Ljava_lang_String_;

@@ -94,8 +94,7 @@ namespace Com.Lansavan.Core.Data.Consts
 			// it.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
-				global::Com.Lansavan.Core.Data.Consts.AccrualType __ret = global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Data.Consts.AccrualType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Data.Consts.AccrualType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

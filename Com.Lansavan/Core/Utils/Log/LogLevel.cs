@@ -123,8 +123,7 @@ namespace Com.Lansavan.Core.Utils.Log
 			IntPtr name = JNIEnv.NewString (p0);
 			try {
 				IntPtr found = JNIEnv.CallStaticObjectMethod (class_ref, id_valueOf_Ljava_lang_String_, new JValue [] { new JValue (name) });
-				LogLevel result = global::Java.Lang.Object.GetObject<LogLevel> (found, JniHandleOwnership.TransferLocalRef);
-				return result;
+				return global::Java.Lang.Object.GetObject<LogLevel> (found, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (name);
 			}
