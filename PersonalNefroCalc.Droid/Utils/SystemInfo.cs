@@ -17,9 +17,7 @@ namespace PersonalNefroCalc.Droid.Utils {
                 var locale = Locale.Default;
                 // Java locales use underscores, as in en_US; replacing them gives the en-US form
                 // CultureInfo accepts.
-                var langCode = locale.ToString().Replace("_", "-");
-               
-                return langCode;
+                return locale.ToString().Replace("_", "-");
             }
 
             set {
