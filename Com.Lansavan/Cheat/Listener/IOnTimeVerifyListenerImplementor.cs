@@ -33,7 +33,7 @@ namespace Com.Lansavan.Cheat.Listener {
 		{
 			// Completes the Java construction that StartCreateInstance began, and must come before
 			// the instance is used.
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 			this.sender = sender;
 		}
 

@@ -98,7 +98,7 @@ namespace Com.Lansavan.Cheat.Listener
 			// implementations.
 			if (id_onVerify_Lcom_lansavan_cheat_consts_TimeStatus_ == IntPtr.Zero)
 				id_onVerify_Lcom_lansavan_cheat_consts_TimeStatus_ = JNIEnv.GetMethodID (class_ref, "onVerify", "(Lcom/lansavan/cheat/consts/TimeStatus;)V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onVerify_Lcom_lansavan_cheat_consts_TimeStatus_, new JValue (p0));
+			JNIEnv.CallVoidMethod (Handle, id_onVerify_Lcom_lansavan_cheat_consts_TimeStatus_, new JValue (p0));
 		}
 
 	}

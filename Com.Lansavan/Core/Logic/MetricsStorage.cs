@@ -81,20 +81,20 @@ namespace Com.Lansavan.Core.Logic
 			// A non-zero handle means the Java object already exists and this managed peer is
 			// being attached to it. Creating a second Java object here would leave two objects for
 			// one peer.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// A managed subclass needs an instance of its own Java wrapper class, not the base
 			// Java class. Otherwise Java-side calls to overridden methods would never reach the
 			// managed overrides.
-			if (((object) this).GetType () != typeof (MetricsStorage)) {
+			if (GetType () != typeof (MetricsStorage)) {
 				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (((object) this).GetType (), "()V", new JValue[0]),
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V", new JValue[0]),
 						JniHandleOwnership.TransferLocalRef);
 				// Allocation and the constructor call are separate steps. This binds the handle to
 				// this peer before the Java constructor runs, so virtual calls made from that
 				// constructor can reach this object.
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				return;
 			}
 
@@ -104,7 +104,7 @@ namespace Com.Lansavan.Core.Logic
 			SetHandle (
 					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
 					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
 		static IntPtr id_ctor_I;
@@ -115,14 +115,14 @@ namespace Com.Lansavan.Core.Logic
 			// This follows the same rules as the parameterless constructor. The int argument is
 			// passed to both the allocation and the constructor call, and the two must match the
 			// "(I)V" signature.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
-			if (((object) this).GetType () != typeof (MetricsStorage)) {
+			if (GetType () != typeof (MetricsStorage)) {
 				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (((object) this).GetType (), "(I)V", new JValue[]{new JValue (p0)}),
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(I)V", new JValue[]{new JValue (p0)}),
 						JniHandleOwnership.TransferLocalRef);
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "(I)V", new JValue (p0));
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(I)V", new JValue (p0));
 				return;
 			}
 
@@ -131,7 +131,7 @@ namespace Com.Lansavan.Core.Logic
 			SetHandle (
 					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_I, new JValue[]{new JValue (p0)}),
 					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_I, new JValue (p0));
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_I, new JValue (p0));
 		}
 
 		/// <summary>
@@ -181,10 +181,10 @@ namespace Com.Lansavan.Core.Logic
 			// For exactly MetricsStorage, a normal virtual call is made. For a managed subclass,
 			// the Java base implementation is called nonvirtually. This lets an override that
 			// calls base run the Java code instead of dispatching back into itself without end.
-			if (((object) this).GetType () == ThresholdType)
-				__ret =  JNIEnv.CallBooleanMethod  (((global::Java.Lang.Object) this).Handle, id_addMetric_ILcom_lansavan_core_data_metrics_Metric_, new JValue (p0), new JValue (p1));
+			if (GetType () == ThresholdType)
+				__ret =  JNIEnv.CallBooleanMethod  (Handle, id_addMetric_ILcom_lansavan_core_data_metrics_Metric_, new JValue (p0), new JValue (p1));
 			else
-				__ret =  JNIEnv.CallNonvirtualBooleanMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addMetric", "(ILcom/lansavan/core/data/metrics/Metric;)Z"), new JValue (p0), new JValue (p1));
+				__ret =  JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addMetric", "(ILcom/lansavan/core/data/metrics/Metric;)Z"), new JValue (p0), new JValue (p1));
 			return __ret;
 		}
 
@@ -215,10 +215,10 @@ namespace Com.Lansavan.Core.Logic
 		{
 			if (id_concatStorage_Lcom_lansavan_core_logic_MetricsStorage_ == IntPtr.Zero)
 				id_concatStorage_Lcom_lansavan_core_logic_MetricsStorage_ = JNIEnv.GetMethodID (class_ref, "concatStorage", "(Lcom/lansavan/core/logic/MetricsStorage;)V");
-			if (((object) this).GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_concatStorage_Lcom_lansavan_core_logic_MetricsStorage_, new JValue (p0));
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_concatStorage_Lcom_lansavan_core_logic_MetricsStorage_, new JValue (p0));
 			else
-				JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "concatStorage", "(Lcom/lansavan/core/logic/MetricsStorage;)V"), new JValue (p0));
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "concatStorage", "(Lcom/lansavan/core/logic/MetricsStorage;)V"), new JValue (p0));
 		}
 
 		static Delegate cb_copyEndLevelResources_ILcom_lansavan_core_logic_MetricsStorage_;
@@ -249,10 +249,10 @@ namespace Com.Lansavan.Core.Logic
 		{
 			if (id_copyEndLevelResources_ILcom_lansavan_core_logic_MetricsStorage_ == IntPtr.Zero)
 				id_copyEndLevelResources_ILcom_lansavan_core_logic_MetricsStorage_ = JNIEnv.GetMethodID (class_ref, "copyEndLevelResources", "(ILcom/lansavan/core/logic/MetricsStorage;)V");
-			if (((object) this).GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_copyEndLevelResources_ILcom_lansavan_core_logic_MetricsStorage_, new JValue (p0), new JValue (p1));
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_copyEndLevelResources_ILcom_lansavan_core_logic_MetricsStorage_, new JValue (p0), new JValue (p1));
 			else
-				JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "copyEndLevelResources", "(ILcom/lansavan/core/logic/MetricsStorage;)V"), new JValue (p0), new JValue (p1));
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "copyEndLevelResources", "(ILcom/lansavan/core/logic/MetricsStorage;)V"), new JValue (p0), new JValue (p1));
 		}
 
 		static Delegate cb_isMetricExist_Ljava_lang_String_;
@@ -283,10 +283,10 @@ namespace Com.Lansavan.Core.Logic
 			// after the call on both branches.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			 bool __ret;
-			if (((object) this).GetType () == ThresholdType)
-				__ret =  JNIEnv.CallBooleanMethod  (((global::Java.Lang.Object) this).Handle, id_isMetricExist_Ljava_lang_String_, new JValue (native_p0));
+			if (GetType () == ThresholdType)
+				__ret =  JNIEnv.CallBooleanMethod  (Handle, id_isMetricExist_Ljava_lang_String_, new JValue (native_p0));
 			else
-				__ret =  JNIEnv.CallNonvirtualBooleanMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isMetricExist", "(Ljava/lang/String;)Z"), new JValue (native_p0));
+				__ret =  JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isMetricExist", "(Ljava/lang/String;)Z"), new JValue (native_p0));
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
@@ -320,10 +320,10 @@ namespace Com.Lansavan.Core.Logic
 			// The dictionary becomes a Java local reference for this call. The Java method is
 			// declared to take a java.util.HashMap.
 			IntPtr native_p1 = global::Android.Runtime.JavaDictionary<string, global::Java.Lang.Integer>.ToLocalJniHandle (p1);
-			if (((object) this).GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setLevel_ILjava_util_HashMap_Z, new JValue (p0), new JValue (native_p1), new JValue (p2));
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_setLevel_ILjava_util_HashMap_Z, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			else
-				JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLevel", "(ILjava/util/HashMap;Z)V"), new JValue (p0), new JValue (native_p1), new JValue (p2));
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLevel", "(ILjava/util/HashMap;Z)V"), new JValue (p0), new JValue (native_p1), new JValue (p2));
 			// The local reference is released only after the call has returned, because the Java
 			// side reads the map during the call.
 			JNIEnv.DeleteLocalRef (native_p1);
@@ -353,10 +353,10 @@ namespace Com.Lansavan.Core.Logic
 		{
 			if (id_size == IntPtr.Zero)
 				id_size = JNIEnv.GetMethodID (class_ref, "size", "()I");
-			if (((object) this).GetType () == ThresholdType)
-				return JNIEnv.CallIntMethod  (((global::Java.Lang.Object) this).Handle, id_size);
+			if (GetType () == ThresholdType)
+				return JNIEnv.CallIntMethod  (Handle, id_size);
 			else
-				return JNIEnv.CallNonvirtualIntMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "size", "()I"));
+				return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "size", "()I"));
 		}
 
 		static Delegate cb_toJSON;
@@ -384,10 +384,10 @@ namespace Com.Lansavan.Core.Logic
 		{
 			if (id_toJSON == IntPtr.Zero)
 				id_toJSON = JNIEnv.GetMethodID (class_ref, "toJSON", "()Lorg/json/JSONObject;");
-			if (((object) this).GetType () == ThresholdType)
-				return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_toJSON), JniHandleOwnership.TransferLocalRef);
+			if (GetType () == ThresholdType)
+				return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallObjectMethod  (Handle, id_toJSON), JniHandleOwnership.TransferLocalRef);
 			else
-				return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallNonvirtualObjectMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "toJSON", "()Lorg/json/JSONObject;")), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "toJSON", "()Lorg/json/JSONObject;")), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_upBought_IILjava_lang_String_;
@@ -417,10 +417,10 @@ namespace Com.Lansavan.Core.Logic
 			// p0 and p1 are passed as Java ints and p2 as a short-lived Java string, in the order
 			// set by "(IILjava/lang/String;)V".
 			IntPtr native_p2 = JNIEnv.NewString (p2);
-			if (((object) this).GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_upBought_IILjava_lang_String_, new JValue (p0), new JValue (p1), new JValue (native_p2));
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_upBought_IILjava_lang_String_, new JValue (p0), new JValue (p1), new JValue (native_p2));
 			else
-				JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "upBought", "(IILjava/lang/String;)V"), new JValue (p0), new JValue (p1), new JValue (native_p2));
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "upBought", "(IILjava/lang/String;)V"), new JValue (p0), new JValue (p1), new JValue (native_p2));
 			// Releasing the string here keeps repeated calls, for example once per purchase in a
 			// loop, from filling the local reference table. UpEarned and UpSpend follow the same
 			// pattern.
@@ -454,10 +454,10 @@ namespace Com.Lansavan.Core.Logic
 			// Same handling as UpBought: a local string created for the call and released
 			// afterwards.
 			IntPtr native_p2 = JNIEnv.NewString (p2);
-			if (((object) this).GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_upEarned_IILjava_lang_String_, new JValue (p0), new JValue (p1), new JValue (native_p2));
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_upEarned_IILjava_lang_String_, new JValue (p0), new JValue (p1), new JValue (native_p2));
 			else
-				JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "upEarned", "(IILjava/lang/String;)V"), new JValue (p0), new JValue (p1), new JValue (native_p2));
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "upEarned", "(IILjava/lang/String;)V"), new JValue (p0), new JValue (p1), new JValue (native_p2));
 			JNIEnv.DeleteLocalRef (native_p2);
 		}
 
@@ -487,10 +487,10 @@ namespace Com.Lansavan.Core.Logic
 				id_upSpend_IILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "upSpend", "(IILjava/lang/String;)V");
 			// Same handling as UpBought and UpEarned.
 			IntPtr native_p2 = JNIEnv.NewString (p2);
-			if (((object) this).GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_upSpend_IILjava_lang_String_, new JValue (p0), new JValue (p1), new JValue (native_p2));
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_upSpend_IILjava_lang_String_, new JValue (p0), new JValue (p1), new JValue (native_p2));
 			else
-				JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "upSpend", "(IILjava/lang/String;)V"), new JValue (p0), new JValue (p1), new JValue (native_p2));
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "upSpend", "(IILjava/lang/String;)V"), new JValue (p0), new JValue (p1), new JValue (native_p2));
 			JNIEnv.DeleteLocalRef (native_p2);
 		}
 	}

@@ -41,7 +41,7 @@ namespace Com.Lansavan.Core.Network {
 		{
 			// GetObjectClass returns a local ref that dies with the current JNI frame, so it is
 			// promoted to a global ref and the local one freed.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -82,7 +82,7 @@ namespace Com.Lansavan.Core.Network {
 			// instance.
 			if (id_OnSend_Lcom_lansavan_core_network_Response_ == IntPtr.Zero)
 				id_OnSend_Lcom_lansavan_core_network_Response_ = JNIEnv.GetMethodID (class_ref, "OnSend", "(Lcom/lansavan/core/network/Response;)V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_OnSend_Lcom_lansavan_core_network_Response_, new JValue (p0));
+			JNIEnv.CallVoidMethod (Handle, id_OnSend_Lcom_lansavan_core_network_Response_, new JValue (p0));
 		}
 
 	}

@@ -14,23 +14,23 @@ namespace Com.Lansavan.Core.Data.Consts
 		static IntPtr id_ctor;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.data.consts']/class[@name='RequestParams']/field[@name='F']"
 		[Register ("F")]
-		public const string F = (string) "f";
+		public const string F = "f";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.data.consts']/class[@name='RequestParams']/field[@name='ID']"
 		[Register ("ID")]
-		public const string Id = (string) "id";
+		public const string Id = "id";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.data.consts']/class[@name='RequestParams']/field[@name='PREV']"
 		[Register ("PREV")]
-		public const string Prev = (string) "prev";
+		public const string Prev = "prev";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.data.consts']/class[@name='RequestParams']/field[@name='SECRET']"
 		[Register ("SECRET")]
-		public const string Secret = (string) "s";
+		public const string Secret = "s";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.data.consts']/class[@name='RequestParams']/field[@name='UID']"
 		[Register ("UID")]
-		public const string Uid = (string) "uid";
+		public const string Uid = "uid";
 
 		/// <summary>
 		/// FindClass fills this in on first use and reuses it afterwards.
