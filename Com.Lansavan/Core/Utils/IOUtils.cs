@@ -35,10 +35,10 @@ namespace Com.Lansavan.Core.Utils
 			get {
 				if (TAG_jfieldId == IntPtr.Zero)
 					TAG_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "TAG", "Ljava/lang/String;");
-				IntPtr field = JNIEnv.GetStaticObjectField (class_ref, TAG_jfieldId);
+				IntPtr tag = JNIEnv.GetStaticObjectField (class_ref, TAG_jfieldId);
 				// TransferLocalRef hands the field's local reference to GetString, which releases
 				// it, so no DeleteLocalRef follows.
-				return JNIEnv.GetString (field, JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString (tag, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (TAG_jfieldId == IntPtr.Zero)
